@@ -1,0 +1,1236 @@
+using System;
+using System.Windows.Forms;
+
+namespace SponCom2
+{
+	/// <summary>
+	/// Rule checks for self-heating risk, plus the result builders that turn each check into a
+	/// rating row. Most checks key off sciInfo.Reactivity, so DetermineReactivity must run first;
+	/// until then no "HIGH", "MEDIUM" or "LOW" branch can match.
+	/// </summary>
+	class AnalysisCode
+	{
+		/// <summary>
+		/// Maps coal class and Sht to "HIGH", "MEDIUM" or "LOW" and stores the result on sciInfo as
+		/// a side effect. Any class other than the four named ones leaves "Undetermined", and every
+		/// reactivity-keyed check then returns false.
+		/// </summary>
+		public string DetermineReactivity(SponComInfo sciInfo)
+		{
+			string strTemp = "Undetermined";
+			if (sciInfo.CoalClass == "Lignite" | sciInfo.CoalClass == "Subbituminous")
+			{
+				strTemp = "HIGH";
+			}
+			if (sciInfo.CoalClass == "Anthracite")
+			{
+				strTemp = "LOW";
+			}
+			// A bituminous coal with Sht exactly 70 matches none of the three branches, because
+			// the first needs < 70 and the last needs > 70. It stays "Undetermined". Sht of 100
+			// falls in MEDIUM and 100.01 falls in LOW.
+			if (sciInfo.Sht < (decimal)70 & sciInfo.CoalClass == "Bituminous")
+			{
+				strTemp = "HIGH";
+			}
+			else if (sciInfo.Sht > (decimal)100 & sciInfo.CoalClass == "Bituminous")
+			{
+				strTemp = "LOW";
+			}
+			else if (sciInfo.Sht > (decimal)70 & sciInfo.Sht <= (decimal)100 & sciInfo.CoalClass == "Bituminous")
+			{
+				strTemp = "MEDIUM";
+			}
+			sciInfo.Reactivity = strTemp;
+			return strTemp;
+		}
+		/// <summary>
+		/// Adjusts Sht for how far the ambient temperature is above 55 and rates the result with
+		/// the same 70 and 100 cut-offs used for bituminous coal. It returns an empty string when
+		/// either input is zero or negative, or when the adjusted value is above 100.
+		/// </summary>
+		public string AmbCoalTemp(SponComInfo sciInfo)
+		{
+			string strTemp = "";
+			if (sciInfo.Sht > 0 & sciInfo.AmbientTemp > 0)
+			{
+				// 0.5555... is 5/9, so the temperature difference is scaled by 5/9 before it is
+				// subtracted. Example: Sht 90 and AmbientTemp 91 give 90 - (36 * 5/9) = 90 - 20 =
+				// 70, which rates HIGH.
+				decimal decThisVal = sciInfo.Sht - ((sciInfo.AmbientTemp - Convert.ToDecimal((decimal)55)) * 0.5555555555555555555555555556m);
+				if (decThisVal <= (decimal)70)
+				{
+					strTemp = "HIGH";
+				}
+				else if (decThisVal <= (decimal)100)
+				{
+					strTemp = "MEDIUM";
+				}
+			}
+			return strTemp;
+		}
+		/// <summary>
+		/// The moisture threshold rises as reactivity falls: above 5 for HIGH, above 7.5 for
+		/// MEDIUM, above 10 for LOW. Values exactly on a threshold do not count.
+		/// </summary>
+		public bool MoistureEffect(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Moisture > (decimal)5)
+			{
+				blnReturnVal = true;
+			}
+			else if (sciInfo.Reactivity == "MEDIUM" & sciInfo.Moisture > (decimal)7.5)
+			{
+				blnReturnVal = true;
+			}
+			else if (sciInfo.Reactivity == "LOW" & sciInfo.Moisture > (decimal)10)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool PyriteEffect(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			// Divides pyritic sulfur by 0.533333 before comparing. Example: 3.2 / 0.533333 ≈ 6.0,
+			// which passes the HIGH and MEDIUM threshold of 5 but not the LOW threshold of 7.5.
+			// BlnpyriteY divides by 0.5333333 instead, so a value right at a threshold can pass
+			// one method and fail the other.
+			decimal decPyriteEffect = sciInfo.PyriticSulfur / (decimal)0.533333;
+			// C# gives & higher precedence than |, so this reads as three (reactivity & threshold)
+			// pairs joined by OR.
+			if (sciInfo.Reactivity == "HIGH" & decPyriteEffect > (decimal)5 | sciInfo.Reactivity == "MEDIUM" & decPyriteEffect > (decimal)5 | sciInfo.Reactivity == "LOW" & decPyriteEffect > (decimal)7.5)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool FriabilityEffect(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Friability > (decimal)40 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Friability > (decimal)50 | sciInfo.Reactivity == "LOW" & sciInfo.Friability > (decimal)75)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool ResinImpurityEffect(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			// The MEDIUM term stands outside the ResinImpurity test, so any MEDIUM coal returns
+			// true whether or not impurities are flagged. For HIGH coal the flag is required, and
+			// LOW coal never returns true.
+			if ((sciInfo.ResinImpurity & sciInfo.Reactivity == "HIGH") | (sciInfo.Reactivity == "MEDIUM"))
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool PreviousOxidationEffect(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.PreviousOxidation)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologicFaults1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
+			{
+				if (sciInfo.Faults & sciInfo.UseLongwall)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Also true only when intIndexVal is 1 or 2, and SeamAverage must be positive. When
+		/// UseLongwall is set, this can pass on the same inputs as GeologicFaults1.
+		/// </summary>
+		public bool GeologicFaults2(SponComInfo sciInfo, int intIndexVal)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
+			{
+				if (intIndexVal > 0 && intIndexVal <= 2 && sciInfo.Faults && sciInfo.SeamAverage > 0)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// intIndexVal is an ordinal code. HIGH coal matches codes 1 and 2, MEDIUM coal matches
+		/// only code 1, and code 0 or below never matches.
+		/// </summary>
+		public bool GeologyOverburden1(SponComInfo sciInfo, int intIndexVal)
+		{
+			bool blnReturnVal = false;
+			if (intIndexVal > 0)
+			{
+				if (sciInfo.Reactivity == "HIGH" & intIndexVal <= 2 | sciInfo.Reactivity == "MEDIUM" & intIndexVal == 1)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyOverburden2(SponComInfo sciInfo, int intIndexVal)
+		{
+			bool blnReturnVal = false;
+			if (intIndexVal > 0)
+			{
+				// Any positive index with HIGH coal passes. MEDIUM coal passes only with index 5.
+				if ((sciInfo.Reactivity == "HIGH") | (sciInfo.Reactivity == "MEDIUM" & intIndexVal == 5))
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Both cleat types must be present. Only HIGH coal can pass, because the MEDIUM test
+		/// inside the HIGH branch can never be true. The inner check with cut-offs above 6 and 2 is
+		/// what decides the result, since it is stricter than the outer check with 4 and 1.
+		/// </summary>
+		public bool CleatDensity(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.FaceCleats == true & sciInfo.ButtCleats == true)
+			{
+				if (sciInfo.Reactivity == "HIGH")
+				{
+					if (sciInfo.ButtCleatDensity > (decimal)4 | sciInfo.FaceCleatDensity > (decimal)1 | sciInfo.Reactivity == "MEDIUM")
+					{
+						if ((sciInfo.ButtCleatDensity > (decimal)6) | (sciInfo.FaceCleatDensity > (decimal)2))
+						{
+							blnReturnVal = true;
+						}
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool GethermalSources1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.GeoSource)
+			{
+				if (sciInfo.GeoTemp > 0)
+				{
+					if (sciInfo.Reactivity == "HIGH" & sciInfo.GeoTemp > (decimal)10 | sciInfo.Reactivity == "MEDIUM" & sciInfo.GeoTemp > (decimal)15 | sciInfo.Reactivity == "LOW" & sciInfo.GeoTemp > (decimal)25)
+					{
+						blnReturnVal = true;
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// This is the fallback to GethermalSources1 for when no temperature is given (GeoTemp
+		/// &lt;= 0) but a percentage is.
+		/// </summary>
+		public bool GethermalSources2(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.GeoSource)
+			{
+				if (sciInfo.GeoTemp <= 0 && sciInfo.GeoPercent > 0)
+				{
+					// By precedence, MEDIUM passes with no percentage condition, HIGH needs
+					// GeoPercent > 0 (already assured by the outer check), and LOW needs a value
+					// above 10.
+					if (sciInfo.Reactivity == "LOW" & sciInfo.GeoPercent > (decimal)10 | sciInfo.Reactivity == "MEDIUM" | sciInfo.Reactivity == "HIGH" & sciInfo.GeoPercent > 0)
+					{
+						blnReturnVal = true;
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool PyriteVeinsFloor1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			// Needs pyrite and a rider seam in the floor, heave above 30, and pyrite closer than
+			// twice the mined height. The distance terms appear twice, and repeating them changes
+			// nothing.
+			if (sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > (decimal)0)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// The same as PyriteVeinsFloor1, except that the caller's heave-potential flag replaces
+		/// the measured FloorHeave &gt; 30.
+		/// </summary>
+		public bool PyriteVeinsFloor2(SponComInfo sciInfo, bool blnFloorHeaveP)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteFloor == true)
+			{
+				if (blnFloorHeaveP == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > (decimal)0)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// The distance limit depends on the mining method: under 5 times the mined height for
+		/// longwall and under 2 times for other methods. Both the rider and the pyrite distance
+		/// must be positive and within the limit.
+		/// </summary>
+		public bool PyriteRoofRiders(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.RoofRider && sciInfo.UseLongwall)
+			{
+				if (sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == true & sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > (decimal)0)
+				{
+					blnReturnVal = true;
+				}
+			}
+			else if (sciInfo.RoofRider && !sciInfo.UseLongwall && sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == false & sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > (decimal)0)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Uses the same 5x (longwall) and 2x (other methods) limits as PyriteRoofRiders, but
+		/// checks only the pyrite distance.
+		/// </summary>
+		public bool PyriteVeinsRoof(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.PyriteRoof && sciInfo.UseLongwall)
+			{
+				if (sciInfo.PyriteInRoofDist > (decimal)0 && sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined)
+				{
+					blnReturnVal = true;
+				}
+			}
+			else if (sciInfo.PyriteRoof && !sciInfo.UseLongwall && sciInfo.PyriteInRoofDist > (decimal)0 && sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// The explicit SeamAverage &gt; 0 test adds nothing here because the test against 6
+		/// already implies it. SeamThickness1 covers HIGH coal, SeamThickness3 covers MEDIUM above
+		/// 10, and SeamThickness2 covers MEDIUM above 6 with friability above 50.
+		/// </summary>
+		public bool SeamThickness1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.SeamAverage > (decimal)6 && sciInfo.SeamAverage > (decimal)0)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool SeamThickness3(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > (decimal)10 & sciInfo.SeamAverage > (decimal)0)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool SeamThickness2(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > (decimal)6 & sciInfo.SeamAverage > (decimal)0 & sciInfo.Friability > (decimal)50)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool SeamGradient(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.GradientAvg > (decimal)10 & sciInfo.Reactivity == "MEDIUM" | sciInfo.GradientAvg > (decimal)5 & sciInfo.Reactivity == "HIGH")
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool FloorHeave1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.FloorHeave > (decimal)30)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool FloorHeave2(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.FloorHeave > (decimal)30)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// FloorHeave3 and RibSloughage3 return the caller's potential flag, but only for HIGH
+		/// coal.
+		/// </summary>
+		public bool FloorHeave3(SponComInfo sciInfo, bool blnfloorheaveP)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH")
+			{
+				if (blnfloorheaveP == true)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// The result depends only on the overburden code (4 or 5) and a pillar design code from 2
+		/// to 4. Reactivity is not used.
+		/// </summary>
+		public bool RibSloughagePotential(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.OverburdenHeight == 4 || sciInfo.OverburdenHeight == 5)
+			{
+				if (sciInfo.PillarDesign > 1 & sciInfo.PillarDesign < 5)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool RibSloughage1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.RibSloughage > (decimal)30)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool RibSloughage2(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.RibSloughage > (decimal)30)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool RibSloughage3(SponComInfo sciInfo, bool blnribsloughageP)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH")
+			{
+				if (blnribsloughageP == true)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// A given LWRate takes precedence. The production-rate estimate is used only when LWRate
+		/// is zero or not set, or when the mine is not longwall. Even then the estimate is rated
+		/// only for longwall.
+		/// </summary>
+		public bool RateOfAdvanceRetreat(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.LWRate > (decimal)0 && sciInfo.UseLongwall)
+			{
+				if ((sciInfo.Reactivity == "HIGH" & sciInfo.LWRate < 30 & sciInfo.LWRate > (decimal)0) | (sciInfo.Reactivity == "MEDIUM" & sciInfo.LWRate < 15 & sciInfo.LWRate > (decimal)0))
+				{
+					blnReturnVal = true;
+				}
+			}
+			else if (sciInfo.LWProdRate > (decimal)0)
+			{
+				// Converts production to an advance rate. Example: LWProdRate 1000, LWLength 1000
+				// and AvgSeamMined 6 give 1000 * 36.84 / 6000 = 6.14, which is below 15 and flags
+				// both HIGH and MEDIUM. A zero LWLength or AvgSeamMined throws
+				// DivideByZeroException.
+				decimal decThisVal = sciInfo.LWProdRate * (decimal)36.84 / (sciInfo.LWLength * sciInfo.AvgSeamMined);
+				if (sciInfo.UseLongwall)
+				{
+					if ((sciInfo.Reactivity == "HIGH" & decThisVal < 30) | (sciInfo.Reactivity == "MEDIUM" & decThisVal < (decimal)15))
+					{
+						blnReturnVal = true;
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool PanelDimensions(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
+			{
+				if (sciInfo.UseLongwall)
+				{
+					if (sciInfo.LWWidth > (decimal)750 | sciInfo.LWLength > (decimal)7500)
+					{
+						blnReturnVal = true;
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Flags leakage when head velocity exceeds tail velocity by more than 2000. Both readings
+		/// must be positive, or the check is skipped.
+		/// </summary>
+		public bool FaceVentVelocity(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.HeadVelocity > (decimal)0 & sciInfo.TailVelocity > (decimal)0)
+			{
+				if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
+				{
+					if (sciInfo.HeadVelocity - sciInfo.TailVelocity > (decimal)2000)
+					{
+						blnReturnVal = true;
+					}
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool CavingCharac(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.CavingHeight > (decimal)0)
+			{
+				// The caving-height limit is a multiple of the mined height: 5x for HIGH and 7.5x
+				// for MEDIUM. Example: with AvgSeamMined 6, HIGH needs more than 30 and MEDIUM
+				// needs more than 45.
+				if (sciInfo.Reactivity == "HIGH" & sciInfo.CavingHeight > 5 * sciInfo.AvgSeamMined | sciInfo.Reactivity == "MEDIUM" & sciInfo.CavingHeight > (decimal)7.5 * sciInfo.AvgSeamMined)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool PillarDesign(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH")
+			{
+				if (sciInfo.PillarDesign > 2 & sciInfo.PillarDesign < 5)
+				{
+					blnReturnVal = true;
+				}
+			}
+			else if (sciInfo.Reactivity == "MEDIUM" & sciInfo.PillarDesign > 2 & sciInfo.PillarDesign < 5)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Uses SeamAverage as the divisor, or SeamMax when no average is given. When both are zero
+		/// or negative the check is skipped, which avoids dividing by zero.
+		/// </summary>
+		public bool RecoveryRatio(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			decimal decAvgSeam = (decimal)0;
+			if (sciInfo.SeamAverage > (decimal)0)
+			{
+				decAvgSeam = sciInfo.SeamAverage;
+			}
+			else
+			{
+				decAvgSeam = sciInfo.SeamMax;
+			}
+			if (sciInfo.SeamAverage > (decimal)0 || sciInfo.SeamMax > (decimal)0)
+			{
+				// Example: 5.7 mined out of a 6.0 seam gives 0.95, which flags HIGH but not MEDIUM
+				// because MEDIUM needs 0.8 or lower.
+				decimal decThisVal = sciInfo.AvgSeamMined / decAvgSeam;
+				if (sciInfo.Reactivity == "HIGH" & decThisVal <= (decimal)0.95 | sciInfo.Reactivity == "MEDIUM" & decThisVal <= (decimal)0.8)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool AmbientTemperature(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			// The rise above 55 must exceed 10, 15 or 25 for HIGH, MEDIUM or LOW. Example: 70
+			// gives a rise of 15, which flags HIGH only.
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.AmbientTemp - 55 > 10 | sciInfo.Reactivity == "MEDIUM" & sciInfo.AmbientTemp - 55 > 15 | sciInfo.Reactivity == "LOW" & sciInfo.AmbientTemp - 55 > 25)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyPyriteDeposits1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+
+		public bool GeologyPyriteDeposits2(SponComInfo sciInfo, bool blnfloorheaveP)
+		{
+			bool blnReturnVal = false;
+			if (blnfloorheaveP && sciInfo.PyriteFloor && sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyRiderSeamRoof(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.RoofRider && sciInfo.UseLongwall)
+			{
+				if (sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined)
+				{
+					blnReturnVal = true;
+				}
+			}
+			else if (sciInfo.RoofRider)
+			{
+				if (sciInfo.UseLongwall == false && sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyRiderSeamFloor1(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			// Uses >= 30 for heave, while the other floor checks use > 30. A heave of exactly 30
+			// passes this check but fails those.
+			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > (decimal)0 & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined && sciInfo.FloorHeave >= (decimal)30)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyRiderSeamFloor2(SponComInfo sciInfo, bool blnfloorheaveP)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > (decimal)0 & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined)
+			{
+				if (blnfloorheaveP)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// Only overburden code 4 with pillar codes 5 or 6 passes.
+		/// </summary>
+		public bool FloorHeavePotential(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.OverburdenHeight == 4)
+			{
+				if (sciInfo.PillarDesign == 5 || sciInfo.PillarDesign == 6)
+				{
+					blnReturnVal = true;
+				}
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyBurnZone(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.BurnZone == true)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GelologyClayVeins(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Clay > (decimal)30 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Clay > (decimal)49)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyDykes(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Dykes > (decimal)30 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Dykes > (decimal)49)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyChannelDeposits(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Channels > (decimal)20 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Channels > (decimal)40)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		public bool GeologyJoints(SponComInfo sciInfo)
+		{
+			bool blnReturnVal = false;
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Joints > (decimal)20 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Joints > (decimal)40)
+			{
+				blnReturnVal = true;
+			}
+			return blnReturnVal;
+		}
+		/// <summary>
+		/// These index MineHistory directly. The array needs at least six entries, or an
+		/// out-of-range access throws.
+		/// </summary>
+		public bool History0(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[0]);
+		}
+		public bool History1(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[1]);
+		}
+		public bool History2(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[2]);
+		}
+		public bool History3(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[3]);
+		}
+		public bool History4(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[4]);
+		}
+		public bool History5(SponComInfo sciInfo)
+		{
+			return (sciInfo.MineHistory[5]);
+		}
+		/// <summary>
+		/// Builds one result row. The parameter label picks the category, so every label passed in
+		/// must be one that ReturnCorrectCategory recognises.
+		/// </summary>
+		static void AddToResults2(string str1, string str2, string[] strArray, SponComInfo sciInfo)
+		{
+			frmSponCom2.ResultsStruct thisResult = new frmSponCom2.ResultsStruct();
+			thisResult.ArraryRisks = strArray;
+			thisResult.Parameter = str1;
+			thisResult.Classification = ReturnCorrectCategory(str1);
+			thisResult.Rating = str2;
+			sciInfo.Results.Add(thisResult);
+		}
+		/// <summary>
+		/// MEDIUM reactivity is reported as "MODERATE". LOW or any other value gives an empty
+		/// rating, and a null Reactivity throws.
+		/// </summary>
+		static string CompareToReactivity(SponComInfo sciInfo)
+		{
+			if (sciInfo.Reactivity.ToLower().Trim() == "high")
+			{
+				return "HIGH";
+			}
+			else if (sciInfo.Reactivity.ToLower().Trim() == "medium")
+			{
+				return "MODERATE";
+			}
+			else
+			{
+				return "";
+			}
+		}
+		public void BlnmoistureY(SponComInfo sciInfo)
+		{
+			string strThisRating = "";
+			// The rating bands leave gaps. Moisture of exactly 7.5 or exactly 10, or any value of
+			// 5 or below, gets an empty rating, yet the row is still added.
+			if (sciInfo.Moisture > (decimal)5 & sciInfo.Moisture < (decimal)7.5)
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (sciInfo.Moisture > (decimal)7.5 & sciInfo.Moisture < (decimal)10)
+			{
+				strThisRating = "HIGH";
+			}
+			else if (sciInfo.Moisture > (decimal)10)
+			{
+				strThisRating = "VERY HIGH";
+			}
+			string[] strRiskArray = new string[] { "Heat generation due to heat-of-wetting effect." };
+			AddToResults2("Moisture content:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpyriteY(SponComInfo sciInfo)
+		{
+			// When none of the conditions below is met, the row is still added with an empty
+			// rating.
+			decimal decPyriteEffect = sciInfo.PyriticSulfur / (decimal)0.5333333;
+			string strThisRating = "";
+			if (decPyriteEffect > (decimal)5 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (decPyriteEffect > (decimal)5 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (decPyriteEffect > (decimal)7.5 & sciInfo.Reactivity.ToLower().Trim() == "low")
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Heat generation due to pyrite oxidation.", "Degradation of coal particles." };
+			AddToResults2("Pyritic sulfur content:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnfriabilityY(SponComInfo sciInfo)
+		{
+			string strThisRating = "";
+			if (sciInfo.Friability > (decimal)40 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (sciInfo.Friability > (decimal)50 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (sciInfo.Friability > (decimal)75 & sciInfo.Reactivity.ToLower().Trim() == "low")
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Generation of fresh surfaces available for oxidation and heat-of-wetting." };
+			AddToResults2("Friability:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnprevoxY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Air and moisture leakage through previously oxidized coal due to high pressure differentials.", "Increase in coal friability." };
+			AddToResults2("Previous oxidation:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnresinimpurityY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Possible heat generation due to oxidation of impurities." };
+			AddToResults2("Impurities:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnfaults1Y(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating." };
+			AddToResults2("Faults:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnfaults2Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Air and water migration to sealed areas from the surface." };
+			AddToResults2("Faults:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnoverburden1Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "";
+			if (sciInfo.OverburdenHeight == 1 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			{
+				strThisRating = "HIGH";
+			}
+			else if (sciInfo.OverburdenHeight == 2 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			{
+				strThisRating = "MODERATE";
+			}
+			else if (sciInfo.OverburdenHeight == 1 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Air and water migration to sealed areas from the surface." };
+			AddToResults2("Overburden:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnoverburden2Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Air leakage into sealed areas due to floor heave.", "Increased rib sloughage." };
+			AddToResults2("Overburden:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlncleatsY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Air leakage through cleated coal due to pressure differntials.", "Increased coal surfaces." };
+			AddToResults2("Cleat density:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnjointsY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Air and water leakage into sealed areas.", "Roof control impact", "Intra-gob communication." };
+			AddToResults2("Joints:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlndykesY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating.", "Increase in friability and changes in coal properties near dikes." };
+			AddToResults2("Dikes:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnchannelsY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Air and water leakage into sealed areas.", "Mining delays leading to gob self-heating." };
+			AddToResults2("Channel deposits:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnclayY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating." };
+			AddToResults2("Clay veins:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blngeothermal1Y(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
+			AddToResults2("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blngeothermal2Y(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
+			AddToResults2("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnburnzoneY(SponComInfo sciInfo)
+		{
+			// These rows use mixed-case ratings ("Moderate", "High") while the rest use upper
+			// case. Anything that compares ratings exactly will see them as different.
+			string strThisRating = "Moderate";
+			string[] strRiskArray = new string[] { "Increase in coal friability in and around burn zone.", "Air and moisture leakage in burn zone areas due to high pressure differentials." };
+			AddToResults2("Burn zones:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpRFloorY(SponComInfo sciInfo)
+		{
+			string strThisRating = "High";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals.", "Possible self-heating of coal due to pyrite oxidation." };
+			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpRFloorpY(SponComInfo sciInfo)
+		{
+			string strThisRating = "Moderate";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals.", "Possible self-heating of coal due to pyrite oxidation." };
+			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnfriderY(SponComInfo sciInfo)
+		{
+			string strThisRating = "High";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
+			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnfriderpY(SponComInfo sciInfo)
+		{
+			string strThisRating = "Moderate";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
+			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpfloorY(SponComInfo sciInfo)
+		{
+			string strThisRating = "High";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
+			AddToResults2("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpfloorpY(SponComInfo sciInfo)
+		{
+			string strThisRating = "Moderate";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
+			// The label is "Rider seams in floor:" even though the method is named for pyrite in
+			// the floor. The category comes out the same either way.
+			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpRRoofY(SponComInfo sciInfo)
+		{
+			string strThisRating = "";
+			if (sciInfo.UseLongwall)
+			{
+				strThisRating = "HIGH";
+			}
+			else if (!sciInfo.UseLongwall)
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
+			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnrriderY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
+			AddToResults2("Rider seams in roof:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnproofY(SponComInfo sciInfo)
+		{
+			string strThisRating = "";
+			if (sciInfo.UseLongwall)
+			{
+				strThisRating = "HIGH";
+			}
+			else if (!sciInfo.UseLongwall)
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
+			AddToResults2("Pyrite deposits in roof:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnambientY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
+			AddToResults2("Ambient temperature:", strThisRating, strRiskArray, sciInfo);
+		}
+		/// <summary>
+		/// The flag picks HIGH (SeamThickness1) or MODERATE (the MEDIUM checks). The label stays
+		/// the same in both cases.
+		/// </summary>
+		public void Blnseamthick1Y(SponComInfo sciInfo, bool blnseamthick1Y)
+		{
+			string strThisRating = "";
+			if (blnseamthick1Y == true)
+			{
+				strThisRating = "HIGH";
+			}
+			else
+			{
+				strThisRating = "MODERATE";
+			}
+			string[] strRiskArray = new string[] { "Large quantities of coal in worked-out areas." };
+			AddToResults2("Seam thickness:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlngradientY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Bouyancy and temperature gradient effects in worked-out areas." };
+			AddToResults2("Seam gradient:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnheave1Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "HIGH";
+			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
+			AddToResults2("Floor heave:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnheave2Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
+			AddToResults2("Floor heave:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnheavepY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
+			AddToResults2("Floor heave potential:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnrib1Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "HIGH";
+			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
+			AddToResults2("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnrib2Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
+			AddToResults2("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnribpY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
+			AddToResults2("Rib sloughage potential:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnhistory0Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "HIGH";
+			string[] strRiskArray = new string[] { "Previous history of self-heating indicates that coal has high self-heating potential under certain conditions." };
+			AddToResults2("History:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void Blnhistory4Y(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Previous history of self-heating indicates that coal has moderate self-heating potential under certain conditions." };
+			AddToResults2("History:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnlwrateY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Build-up of heat behind suports due to longer residence time of gob coal in critical air velocity zone." };
+			AddToResults2("Rate of advance/retreat:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpanelY(SponComInfo sciInfo)
+		{
+			string strThisRating = "MODERATE";
+			string[] strRiskArray = new string[] { "Large panel dimensions increase gob size and potential for build-up of heat due to longer residence time of gob coal in critical." };
+			AddToResults2("Panel dimensions:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnrecoveryY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased amounts of coal in gob liable to oxidation and heat-of-wetting." };
+			AddToResults2("Recovery ratio:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnvbsY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased exposure of gob coal to air and moisture due to large quantity of air leakage behind supports.", "Critical air velocity zone pushed deeper into gob." };
+			AddToResults2("Face ventilation leakage:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlncavingY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased air and moisture leakage into gob and worked-out areas.", "Intra-gob communication." };
+			AddToResults2("Caving height:", strThisRating, strRiskArray, sciInfo);
+		}
+		public void BlnpillarY(SponComInfo sciInfo)
+		{
+			string strThisRating = CompareToReactivity(sciInfo);
+			string[] strRiskArray = new string[] { "Increased amounts of coal in gob as a result of pillar crushing.", "Instability of gob seals." };
+			AddToResults2("Pillar design:", strThisRating, strRiskArray, sciInfo);
+		}
+		/// <summary>
+		/// Maps a result label to one of four categories. Matching ignores case and drops a
+		/// trailing colon.
+		/// </summary>
+		static string ReturnCorrectCategory(string strThis)
+		{
+			string[] strTempArray = { "Coal Properties:", "Geologic Properties:", "Mining Conditions/History:", "Mining Methods:" };
+			int intArrayLocation = 0;
+			strThis = strThis.ToLower();
+			if (strThis.EndsWith(":"))
+			{
+				strThis = strThis.Substring(0, strThis.Length - 1);
+			}
+			if (strThis == "moisture content")
+			{
+				intArrayLocation = 0;
+			}
+			else if (strThis == "pyritic sulfur content")
+			{
+				intArrayLocation = 0;
+			}
+			else if (strThis == "friability")
+			{
+				intArrayLocation = 0;
+			}
+			else if (strThis == "previous oxidation")
+			{
+				intArrayLocation = 0;
+			}
+			else if (strThis == "impurities")
+			{
+				intArrayLocation = 0;
+			}
+			else if (strThis == "faults")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "overburden")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "cleat density")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "joints")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "dikes")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "channel deposits")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "clay veins")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "geothermal sources")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "burn zones")
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis.Contains("rider seams"))
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis.Contains("pyrite deposits"))
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis.Contains("seam "))
+			{
+				intArrayLocation = 1;
+			}
+			else if (strThis == "ambient temperature")
+			{
+				intArrayLocation = 2;
+			}
+			else if (strThis.Contains("floor heave"))
+			{
+				intArrayLocation = 2;
+			}
+			else if (strThis.Contains("rib sloughage"))
+			{
+				intArrayLocation = 2;
+			}
+			else if (strThis == "history")
+			{
+				intArrayLocation = 2;
+			}
+			else if (strThis == "rate of advance/retreat")
+			{
+				intArrayLocation = 3;
+			}
+			else if (strThis == "panel dimensions")
+			{
+				intArrayLocation = 3;
+			}
+			else if (strThis == "recovery ratio")
+			{
+				intArrayLocation = 3;
+			}
+			else if (strThis == "face ventilation leakage")
+			{
+				intArrayLocation = 3;
+			}
+			else if (strThis == "caving height")
+			{
+				intArrayLocation = 3;
+			}
+			else if (strThis == "pillar design")
+			{
+				intArrayLocation = 3;
+			}
+			else
+			{
+				// An unrecognised label shows a message box and then falls back to "Coal
+				// Properties:", because intArrayLocation keeps its initial 0.
+				MessageBox.Show("That phrase was not recognized!");
+			}
+			return strTempArray[intArrayLocation];
+		}
+	}
+}
