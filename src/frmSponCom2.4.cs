@@ -402,7 +402,7 @@ namespace SponCom2
             try
             {
                 // 10 May 2011 - edited v5.2.3x
-                strFile = this.ReturnDataIODirectory() + "\\SponCom2_File.dtt";
+                strFile = ReturnDataIODirectory() + "\\SponCom2_File.dtt";
                 if (File.Exists(strFile) == true)
                 {
                     FileInfo fiFile = new FileInfo(strFile);
@@ -501,7 +501,7 @@ namespace SponCom2
                 ArrayList arlItems = ccCode.GetItemsFromListBox(rtbItems);
                 // v2010 version done, 15 
                 // 10 May 2011 changed to IO directory
-                string delDataFile = this.ReturnDataIODirectory() + "\\SponCom2_File.dtt";
+                string delDataFile = ReturnDataIODirectory() + "\\SponCom2_File.dtt";
                 FileInfo fiDelDataFile = new FileInfo(delDataFile);
                 if (fiDelDataFile.Exists == true)
                 {
@@ -531,7 +531,7 @@ namespace SponCom2
             {
                 string strPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 // 10 May 2011 changed to IO directory
-                string endPath = this.ReturnDataIODirectory() + "\\SponCom2_File.dtt";
+                string endPath = ReturnDataIODirectory() + "\\SponCom2_File.dtt";
                 // 10 May 2011 changed to IO directory
                 string startPath = strPath + "\\SponCom2_File_Blank.dtt";
                 FileInfo fiToDel = new FileInfo(endPath);
@@ -567,7 +567,7 @@ namespace SponCom2
             try
             {
                 string strPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                string endPath = this.ReturnDataIODirectory() + "\\" + strFileNameTo;
+                string endPath = ReturnDataIODirectory() + "\\" + strFileNameTo;
                 string startPath = strPath + "\\" + strFileNameFrom;
                 FileInfo fiToDel = new FileInfo(endPath);
                 if (fiToDel.Exists == true)
@@ -603,7 +603,7 @@ namespace SponCom2
             try
             {
                 string strPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                string endPath = this.ReturnDataDirectory() + "\\" + strFileNameTo;
+                string endPath = ReturnDataDirectory() + "\\" + strFileNameTo;
                 string startPath = strPath + "\\" + strFileNameFrom;
                 FileInfo fiToDel = new FileInfo(endPath);
                 if (fiToDel.Exists == true)
@@ -639,7 +639,7 @@ namespace SponCom2
             try
             {
                 string strPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-                string endPath = this.ReturnDataIODirectory() + "\\SponCom2GoodResults.html";
+                string endPath = ReturnDataIODirectory() + "\\SponCom2GoodResults.html";
                 string startPath = strPath + "\\SponCom2GoodResults.html";
                 FileInfo fiToDel = new FileInfo(endPath);
                 if (fiToDel.Exists == true)
@@ -811,7 +811,7 @@ namespace SponCom2
             if (toolStripStatusLabel1.Text.ToLower().Contains(".alx") == true)
             {
                 menuItem8.Enabled = false;
-                string strText = this.ReturnDataIODirectory();
+                string strText = ReturnDataIODirectory();
                 string strFile = "Samplefile.htm";
                 strText = strText + "\\" + strFile;
                 webnote.Navigate(strText);
