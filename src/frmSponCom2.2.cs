@@ -452,8 +452,10 @@ namespace SponCom2
                     // The order matters: the file fills sciInfo, then TransferValuesIn copies it
                     // to the controls, and only after that are the list items and header taken
                     // from the form.
+                    g_blnLoading = true;
                     ReadOpenFile(strFileName1);
                     TransferValuesIn();
+                    g_blnLoading = false;
 
                     AddListBoxValues();
 

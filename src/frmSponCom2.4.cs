@@ -381,7 +381,10 @@ namespace SponCom2
             {
                 if (((ComboBox)cbxThis).Items[0].ToString().StartsWith("<", StringComparison.CurrentCulture) == true)
                 {
+                    // Mono raises SelectedIndexChanged again inside RemoveAt, before the item is gone.
+                    g_blnLoading = true;
                     ((ComboBox)cbxThis).Items.RemoveAt(0);
+                    g_blnLoading = false;
                     if (((ComboBox)cbxThis).SelectedIndex < 0)
                     {
                         ((ComboBox)cbxThis).SelectedIndex = 0;
@@ -514,6 +517,7 @@ namespace SponCom2
                 iFile.Serialize(sFile, stFile);
                 sFile.Close();
 
+                fiDelDataFile.Refresh();
                 fiDelDataFile.Attributes = FileAttributes.Hidden;
                 fiDelDataFile.Attributes = FileAttributes.ReadOnly;
             }
