@@ -143,7 +143,7 @@ namespace SponCom2
                string strCurrDir = "";
                foreach (string d in Directory.GetDirectories(strBigDir))//NOTE GetDirectories just returns the name and path of the target..not the contents
                {
-                   int hit = d.LastIndexOf("\\");//find last hit
+                   int hit = d.LastIndexOfAny(new char[] { '\\', '/' });//find last hit
                    int length = d.Length - (hit + 1);
                    strCurrDir = d.Substring(hit + 1, length);
                    if (strCurrDir == strFind)
@@ -154,7 +154,7 @@ namespace SponCom2
                {
                    do
                    {
-                       int inthit = strBigDir.LastIndexOf("\\");//find last hit
+                       int inthit = strBigDir.LastIndexOfAny(new char[] { '\\', '/' });//find last hit
                        string strUpper = strBigDir.Substring(0, inthit);
                        strBigDir = strUpper;
                        if (strBigDir.Length == 2 && strBigDir.Substring(1, 1) == ":")
@@ -162,7 +162,7 @@ namespace SponCom2
 
                        foreach (string d in Directory.GetDirectories(strBigDir))//NOTE GetDirectories just returns the name and path of the target..not the contents
                        {
-                           int hit = d.LastIndexOf("\\");//find last hit
+                           int hit = d.LastIndexOfAny(new char[] { '\\', '/' });//find last hit
                            int length = d.Length - (hit + 1);
                            strCurrDir = d.Substring(hit + 1, length);
                            if (strCurrDir == strFind)
