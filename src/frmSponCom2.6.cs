@@ -25,10 +25,10 @@ namespace SponCom2
 		/// Fixed-size control arrays; code that fills them must stay within 50, 50, 50 and 250
 		/// entries.
 		/// </summary>
-		private static NumericUpDown[] g_nudArray = new NumericUpDown[50];
-		private static CheckBox[] g_chkArray = new CheckBox[50];
-		private static ComboBox[] g_cbxArray = new ComboBox[50];
-		private static Control[] g_ctlArray = new Control[250];
+		private NumericUpDown[] g_nudArray = new NumericUpDown[50];
+		private CheckBox[] g_chkArray = new CheckBox[50];
+		private ComboBox[] g_cbxArray = new ComboBox[50];
+		private Control[] g_ctlArray = new Control[250];
 		/// <summary>
 		/// One flag per tab, with tabs 0 to 5, for whether that tab's intro has been shown.
 		/// </summary>
