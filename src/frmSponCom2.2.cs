@@ -621,6 +621,24 @@ namespace SponCom2
                     rtbItems.Text = allText;
                 }
             }
+            TakeNumericTexts(this);
+        }
+
+        /// <summary>
+        /// Mono does not parse a NumericUpDown's Text into its Value when the Text is set in code,
+        /// as .NET does when Value is next read, so the values set above are taken here.
+        /// </summary>
+        private void TakeNumericTexts(System.Windows.Forms.Control ctlParent)
+        {
+            System.Windows.Forms.NumericUpDown nudThis = ctlParent as System.Windows.Forms.NumericUpDown;
+            if (nudThis != null)
+            {
+                nudThis.Value = Math.Max(nudThis.Minimum, Math.Min(nudThis.Maximum, ExtractFromFormCommon(nudThis.Text)));
+            }
+            foreach (System.Windows.Forms.Control item in ctlParent.Controls)
+            {
+                TakeNumericTexts(item);
+            }
         }
         #region numeric checks
 
