@@ -640,10 +640,11 @@ namespace SponCom2
             // 
             // lblHeader
             // 
-            this.lblHeader.AutoSize = true;
+            this.lblHeader.AutoSize = false;
             this.lblHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblHeader.Location = new System.Drawing.Point(54, 12);
             this.lblHeader.Name = "lblHeader";
+            this.lblHeader.Size = new System.Drawing.Size(690, 40);
             this.lblHeader.Text = "Welcome to SponCom 2.0. Describe your coal seam and mine on the tabs, then view the report.";
             // 
             // lblCoalbedName
@@ -2263,8 +2264,8 @@ namespace SponCom2
             // 
             // frmSponCom2
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(800, 660);
             this.ContextMenuStrip = this.cmsHelp1;
             this.Controls.Add(this.pnlMDIMain);
