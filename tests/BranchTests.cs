@@ -1,0 +1,48 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SponCom2.Tests
+{
+    /// <summary>The rules and branches the jobs rest on, related cases together.</summary>
+    [Collection("main window")]
+    public class BranchTests : IDisposable
+    {
+        public void Dispose()
+        {
+            Harness.CloseAll();
+        }
+
+        [Fact]
+        public void UntaggedNumericBoxesAreFoundWhereTheFieldHelpLooks()
+        {
+            frmSponCom2 form = Harness.StartFresh();
+            TabControl tabs = Harness.Field<TabControl>(form, "tbcTabs");
+            Harness.Call(form, "TurnOffIntros");
+            var expected = new[]
+            {
+                Tuple.Create(1, "numCoalPropProxMoisture", "36,30"), Tuple.Create(1, "numCoalPropBtu", "26,31"),
+                Tuple.Create(1, "numCoalPropPyriticSulfur", "33,32"), Tuple.Create(2, "numGeoPropDistanceMineftRoof", "19,16"),
+                Tuple.Create(2, "numGeoPropDistanceMineftfloor", "15,17"), Tuple.Create(2, "numGeoPropDistanceftPyriteRoof", "18,18"),
+                Tuple.Create(2, "numGeoPropDistanceftPyriteFloor", "17,19"), Tuple.Create(2, "numGeoPropDensityFaceCleatsft", "14,20"),
+                Tuple.Create(2, "numGeoPropDensityButtCleatsft", "14,21"), Tuple.Create(2, "numGeoPropCoalGeoSourseDeg", "16,25"),
+                Tuple.Create(2, "numGeoPropCoalGeoSeamaffected", "16,26"), Tuple.Create(2, "numGeoPropSeamThickAvg", "22,35"),
+                Tuple.Create(2, "numGeoPropSeamGradMin", "11,36"), Tuple.Create(3, "numMCDFahren", "31,13"),
+                Tuple.Create(4, "numMPgob", "30,1"), Tuple.Create(4, "numMPHeadgate", "29,2"), Tuple.Create(4, "numMPTailgate", "28,3"),
+                Tuple.Create(4, "numMPThickBoth", "12,4"), Tuple.Create(4, "numMPAdvance", "32,5"), Tuple.Create(4, "numMPProdRate", "32,6"),
+                Tuple.Create(4, "numMPLengthPanel", "27,7"), Tuple.Create(4, "numMPWidthPanel", "27,8"),
+            };
+            foreach (var field in expected)
+            {
+                tabs.SelectedIndex = field.Item1;
+                Control box = Harness.Field<Control>(form, field.Item2);
+                Point centre = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+                typeof(frmSponCom2).GetField("g_intMouseX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, centre.X);
+                typeof(frmSponCom2).GetField("g_intMouseY", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, centre.Y);
+                Assert.True(field.Item3 == (string)Harness.Call(form, "IdentifyNudControl"), field.Item2 + " at " + (centre.X - form.Location.X) + "," + (centre.Y - form.Location.Y) + " loc " + form.Location);
+            }
+        }
+    }
+}
