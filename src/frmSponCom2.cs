@@ -295,7 +295,7 @@ namespace SponCom2
 			// notify
 			MessageBox.Show("An error has occurred and the program must close.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             // The text is written to "Unhandled.txt" through WriteLogFile.
-            WriteLogFile("Unhandled.txt", e.ToString());
+            WriteLogFile("Unhandled.txt", e.Exception.ToString());
 	
 			// shutdown
 			Application.Exit();
