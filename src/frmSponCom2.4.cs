@@ -118,6 +118,7 @@ namespace SponCom2
             rbRoomPillar.Checked = true;
             rtbItems.Text = "Company Name:" + Constants.vbLf + "User Name:" + Constants.vbLf + "Date:";
             txtCoalbedName.Text = "";
+            g_strFileDirectoryName = "";
             this.WriteFileNameDirAndHeader();
             this.SetLabelInfo("");
             tbcTabs.SelectedIndex = 0;

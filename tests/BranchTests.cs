@@ -44,5 +44,23 @@ namespace SponCom2.Tests
                 Assert.True(field.Item3 == (string)Harness.Call(form, "IdentifyNudControl"), field.Item2 + " at " + (centre.X - form.Location.X) + "," + (centre.Y - form.Location.Y) + " loc " + form.Location);
             }
         }
+
+        [Fact]
+        public void ANewRecordDoesNotOverwriteTheLastSavedFileOnClose()
+        {
+            frmSponCom2 form = Harness.StartFresh();
+            Harness.WithModal(() => Harness.Click(form, "menuItem3_Click_2"),
+                dialog => Harness.Field<OpenFileDialog>(form, "ofdOpen").FileName = Path.Combine(Harness.DataDir, "Sample.ALX"));
+            string file = Path.Combine(Harness.DataDir, "kept.SPN");
+            Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
+                dialog => Harness.Field<SaveFileDialog>(form, "sfdSave").FileName = file);
+            Harness.WithModal(() => Harness.Click(form, "menuItem4_Click"), intro => { });
+            Harness.Click(form, "mnuFileNewMultiple_Click");
+
+            form.Close();
+
+            using (FileStream stream = File.OpenRead(file))
+                Assert.Equal("Example seam", ((SponComInfo)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream)).SeamName);
+        }
     }
 }
