@@ -779,7 +779,7 @@ namespace SponCom2
             sciInfo.LWLength = ExtractFromFormCommon(numMPLengthPanel.Text);
             sciInfo.LWProdRate = ExtractFromFormCommon(numMPProdRate.Text);
             sciInfo.CavingHeight = ExtractFromFormCommon(numMPgob.Text);
-            sciInfo.AvgSeamMined = ExtractFromFormCommon(numGeoPropSeamThickAvg.Text);
+            sciInfo.AvgSeamMined = ExtractFromFormCommon(numMPThickBoth.Text);
             sciInfo.PillarDesign = ReturnCBOCorrectedIndex(cboMPGaterroadDesign);
             var intIndex = ReturnCBOCorrectedIndex(cboGeoPropOverburden);
             // ReturnOverburdenHeight recomputes the index from cboGeoPropOverburden itself, so the

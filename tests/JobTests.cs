@@ -122,6 +122,7 @@ namespace SponCom2.Tests
             frmSponCom2 form = Harness.StartFresh();
             Import(form, SampleAlx);
             F<NumericUpDown>(form, "numMCDFahren").Value = 81m;
+            F<NumericUpDown>(form, "numMPThickBoth").Value = 5.5m;
             string file = Path.Combine(Harness.DataDir, "saved.SPN");
             SaveAs(form, file);
 
@@ -142,6 +143,7 @@ namespace SponCom2.Tests
                 dialog => F<OpenFileDialog>(form, "ofdOpen").FileName = file);
 
             Assert.Equal(90m, F<NumericUpDown>(form, "numMCDFahren").Value);
+            Assert.Equal(5.5m, F<NumericUpDown>(form, "numMPThickBoth").Value);
             Assert.Equal("Example seam", F<TextBox>(form, "txtCoalbedName").Text);
             Assert.Equal("High", F<ComboBox>(form, "cbJoints").Text);
             Assert.Equal(" File name: saved.SPN", F<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
