@@ -94,35 +94,39 @@ namespace SponCom2
                 strClass = "Bituminous";
             }
 
-            if (dblFCRank < 86.0M && dblBTURank >= 11500.0M)
+            if (dblFCRank < 86.0M)
             {
-                strClass = "Bituminous";
-                if (dblFCRank >= 78.0M)
+                if (dblBTURank >= 11500.0M)
                 {
-                    strRank = "Low volatile Bituminous";
-                }
-                else if (dblFCRank < 78.0M && dblFCRank >= 69.0M)
-                {
-                    strRank = "Medium volatile Bituminous";
-                }
-                else if (dblFCRank < 69.0M)
-                {
-                    if (dblBTURank >= 14000.0M)
+                    strClass = "Bituminous";
+                    if (dblFCRank >= 78.0M)
                     {
-                        strRank = "High volatile A Bituminous";
+                        strRank = "Low volatile Bituminous";
                     }
-                    else if (dblBTURank >= 13000.0M && dblBTURank < 14000.0M)
+                    else if (dblFCRank < 78.0M && dblFCRank >= 69.0M)
                     {
-                        strRank = "High volatile B Bituminous";
+                        strRank = "Medium volatile Bituminous";
                     }
-                    else if (dblBTURank < 13000.0M && dblBTURank >= 11500.0M)
+                    else if (dblFCRank < 69.0M)
                     {
-                        strRank = "High volatile C Bituminous";
+                        if (dblBTURank >= 14000.0M)
+                        {
+                            strRank = "High volatile A Bituminous";
+                        }
+                        else if (dblBTURank >= 13000.0M && dblBTURank < 14000.0M)
+                        {
+                            strRank = "High volatile B Bituminous";
+                        }
+                        else if (dblBTURank < 13000.0M && dblBTURank >= 11500.0M)
+                        {
+                            strRank = "High volatile C Bituminous";
+                        }
                     }
                 }
 
                 if (dblBTURank >= 8300.0M && dblBTURank < 10500.0M)
                 {
+                    strClass = "Subbituminous";
                     strRank = "Subbituminous";
                     if (dblBTURank < 10500.0M && dblBTURank >= 9500.0M)
                     {
@@ -162,12 +166,10 @@ namespace SponCom2
                     }
 
                 }
-
-                sciInfo.CoalClass = strClass;
-                sciInfo.CoalRank = strRank;
-
             }
 
+            sciInfo.CoalClass = strClass;
+            sciInfo.CoalRank = strRank;
         }
 
         /// <summary>
