@@ -374,6 +374,8 @@ namespace SponCom2
                     anlCode.Blngeothermal2Y(sciInfo);
                 if (blnBurnZone == true)
                     anlCode.BlnburnzoneY(sciInfo);
+                if (blnSeamGrad == true)
+                    anlCode.BlngradientY(sciInfo);
                 // In each of these else-if chains only the first true factor is reported, even
                 // when several fired.
                 if (blnPyriteFloor1 == true)
@@ -415,10 +417,6 @@ namespace SponCom2
                 // first test fired is passed along.
                 if ((blnSeamThickness1 == true) || (blnSeamThickness2 == true) || (blnSeamThickness3 == true))
                     anlCode.Blnseamthick1Y(sciInfo, blnSeamThickness1);
-                // The gradient finding is listed here, but blnSeamGrad is part of the geologic
-                // heading's test, not this one's.
-                if (blnSeamGrad == true)
-                    anlCode.BlngradientY(sciInfo);
                 if (blnFloorHeave1 == true)
                     anlCode.Blnheave1Y(sciInfo);
                 if (blnFloorHeave2 == true)
