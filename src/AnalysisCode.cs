@@ -951,9 +951,7 @@ namespace SponCom2
 		{
 			string strThisRating = "Moderate";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
-			// The label is "Rider seams in floor:" even though the method is named for pyrite in
-			// the floor. The category comes out the same either way.
-			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+			AddToResults2("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpRRoofY(SponComInfo sciInfo)
 		{
