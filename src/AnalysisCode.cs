@@ -118,10 +118,8 @@ namespace SponCom2
 		public bool ResinImpurityEffect(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			// The MEDIUM term stands outside the ResinImpurity test, so any MEDIUM coal returns
-			// true whether or not impurities are flagged. For HIGH coal the flag is required, and
-			// LOW coal never returns true.
-			if ((sciInfo.ResinImpurity & sciInfo.Reactivity == "HIGH") | (sciInfo.Reactivity == "MEDIUM"))
+			// Impurities count for HIGH and MEDIUM coal; LOW coal never returns true.
+			if (sciInfo.ResinImpurity & (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM"))
 			{
 				blnReturnVal = true;
 			}
