@@ -402,7 +402,7 @@ namespace SponCom2
 		public bool RibSloughagePotential(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.OverburdenHeight == 4 || sciInfo.OverburdenHeight == 5)
+			if (OverburdenCode(sciInfo) == 4 || OverburdenCode(sciInfo) == 5)
 			{
 				if (sciInfo.PillarDesign > 1 & sciInfo.PillarDesign < 5)
 				{
@@ -644,7 +644,7 @@ namespace SponCom2
 		public bool FloorHeavePotential(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.OverburdenHeight == 4)
+			if (OverburdenCode(sciInfo) == 4)
 			{
 				if (sciInfo.PillarDesign == 5 || sciInfo.PillarDesign == 6)
 				{
@@ -725,6 +725,25 @@ namespace SponCom2
 		public bool History5(SponComInfo sciInfo)
 		{
 			return (sciInfo.MineHistory[5]);
+		}
+		/// <summary>
+		/// The record keeps the overburden in feet (125 to 2000, see ReturnOverburdenHeight); the
+		/// rules use the code 1 to 5 of its band, with the bounds SetOverburden uses. No choice gives 0.
+		/// </summary>
+		static int OverburdenCode(SponComInfo sciInfo)
+		{
+			int intFeet = sciInfo.OverburdenHeight;
+			if (intFeet <= 0)
+				return 0;
+			if (intFeet <= 250)
+				return 1;
+			if (intFeet <= 500)
+				return 2;
+			if (intFeet <= 1000)
+				return 3;
+			if (intFeet <= 1500)
+				return 4;
+			return 5;
 		}
 		/// <summary>
 		/// Builds one result row. The parameter label picks the category, so every label passed in
@@ -844,15 +863,15 @@ namespace SponCom2
 		public void Blnoverburden1Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "";
-			if (sciInfo.OverburdenHeight == 1 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			if (OverburdenCode(sciInfo) == 1 & sciInfo.Reactivity.ToLower().Trim() == "high")
 			{
 				strThisRating = "HIGH";
 			}
-			else if (sciInfo.OverburdenHeight == 2 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			else if (OverburdenCode(sciInfo) == 2 & sciInfo.Reactivity.ToLower().Trim() == "high")
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (sciInfo.OverburdenHeight == 1 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			else if (OverburdenCode(sciInfo) == 1 & sciInfo.Reactivity.ToLower().Trim() == "medium")
 			{
 				strThisRating = "MODERATE";
 			}

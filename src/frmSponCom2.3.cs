@@ -264,10 +264,10 @@ namespace SponCom2
             // finding comes from this pair.
             if (blnFaults1 == false)
             {
-                blnFaults2 = anlCode.GeologicFaults2(sciInfo, cboGeoPropOverburden.SelectedIndex);
+                blnFaults2 = anlCode.GeologicFaults2(sciInfo, ReturnCBOCorrectedIndex(cboGeoPropOverburden));
             }
-            bool blnOverburden1 = anlCode.GeologyOverburden1(sciInfo, cboGeoPropOverburden.SelectedIndex);
-            bool blnOverburden2 = anlCode.GeologyOverburden2(sciInfo, cboGeoPropOverburden.SelectedIndex);
+            bool blnOverburden1 = anlCode.GeologyOverburden1(sciInfo, ReturnCBOCorrectedIndex(cboGeoPropOverburden));
+            bool blnOverburden2 = anlCode.GeologyOverburden2(sciInfo, ReturnCBOCorrectedIndex(cboGeoPropOverburden));
             bool blnCleats = anlCode.CleatDensity(sciInfo);
             bool blnJoints = anlCode.GeologyJoints(sciInfo);
             bool blnChannelDeps = anlCode.GeologyChannelDeposits(sciInfo);
