@@ -777,8 +777,9 @@ namespace SponCom2
         }
 
         /// <summary>
-        /// Maps friability from 0 to 1 onto five choices in steps of 0.25 centred on quarters, so
-        /// for example 0.3 gives index 1 and 0.9 gives index 4. Zero or less gives 0.
+        /// Maps friability in per cent (6 to 94, as ReturnFriabilityValue stores it) onto five
+        /// choices in steps of 25 centred on quarters, so for example 30 gives index 1 and 90 gives
+        /// index 4. Zero or less gives 0.
         /// </summary>
         private void SetFriability()
         {
@@ -788,23 +789,23 @@ namespace SponCom2
             {
                 cboFriability.Items.RemoveAt(0);
             }
-            if (decValue > 0M && decValue <= 0.125M)
+            if (decValue > 0M && decValue <= 12.5M)
             {
                 rtnFriabilty = 0;
             }
-            else if (decValue > 0.125M && decValue <= 0.375M)
+            else if (decValue > 12.5M && decValue <= 37.5M)
             {
                 rtnFriabilty = 1;
             }
-            else if (decValue > 0.375M && decValue <= 0.625M)
+            else if (decValue > 37.5M && decValue <= 62.5M)
             {
                 rtnFriabilty = 2;
             }
-            else if (decValue > 0.625M && decValue <= 0.875M)
+            else if (decValue > 62.5M && decValue <= 87.5M)
             {
                 rtnFriabilty = 3;
             }
-            else if (decValue > 0.875M)
+            else if (decValue > 87.5M)
             {
                 rtnFriabilty = 4;
             }
