@@ -452,6 +452,10 @@ namespace SponCom2
 
         private void frmSponCom2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // Mono's Application.Exit, called again by CloseForm, raises this again for a window
+            // whose closing has already run.
+            if (clsMain.formList.Contains(this) == false)
+                return;
             bool blnCancel = false;
             if (g_blnFileSaved == false)
             {
@@ -1048,7 +1052,7 @@ namespace SponCom2
             {
                 foreach (Process clsProcess in Process.GetProcesses())
                 {
-                    if (clsProcess.ProcessName.StartsWith(strName) == true)
+                    if (ReturnProcessName(clsProcess).StartsWith(strName) == true)
                     {
                         clsProcess.Kill();
                         blnReturn = true;
@@ -1061,6 +1065,22 @@ namespace SponCom2
                 string strError = Convert.ToString(e);
                 MessageBox.Show(strError);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Mono reads a process's name only when asked, and throws for a process that ended after
+        /// it was listed; such a process is passed over, as .NET, which reads it with the list, does.
+        /// </summary>
+        private static string ReturnProcessName(Process clsProcess)
+        {
+            try
+            {
+                return clsProcess.ProcessName;
+            }
+            catch (InvalidOperationException)
+            {
+                return "";
             }
         }
 
@@ -1089,7 +1109,7 @@ namespace SponCom2
             {
                 foreach (Process clsProcess in Process.GetProcesses())
                 {
-                    if (clsProcess.ProcessName.StartsWith("hh", StringComparison.CurrentCulture) == true)
+                    if (ReturnProcessName(clsProcess).StartsWith("hh", StringComparison.CurrentCulture) == true)
                     {
                         blnUP = true;
                         break;

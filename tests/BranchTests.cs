@@ -45,6 +45,49 @@ namespace SponCom2.Tests
             }
         }
 
+        /// <summary>Fails on a window's closing work (which ends in CloseForm) running twice.</summary>
+        class RemoveOnceList : System.Collections.ArrayList
+        {
+            public override void Remove(object obj)
+            {
+                if (!Contains(obj))
+                    throw new InvalidOperationException("a window's closing ran again");
+                base.Remove(obj);
+            }
+        }
+
+        [Fact]
+        public void ExitRunsEachWindowsClosingOnceAndEmptiesTheList()
+        {
+            frmSponCom2 first = Harness.StartFresh();
+            Harness.Click(first, "mnuFileNewMultiple_Click");
+            Form second = (Form)clsMain.formList[1];
+            System.Collections.ArrayList kept = clsMain.formList;
+            clsMain.formList = new RemoveOnceList();
+            clsMain.formList.AddRange(kept);
+            try
+            {
+                Harness.Click(first, "mnuFileExit_Click");
+                // Takes the quit message that Exit sends through the X server, which would
+                // otherwise end the next test's dialog.
+                for (int i = 0; i < 10; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+
+                Assert.Empty(clsMain.formList);
+                Assert.True(first.IsDisposed && second.IsDisposed);
+            }
+            finally
+            {
+                first.Dispose();
+                second.Dispose();
+                clsMain.formList = kept;
+                kept.Clear();
+            }
+        }
+
         [Fact]
         public void ANewRecordDoesNotOverwriteTheLastSavedFileOnClose()
         {
