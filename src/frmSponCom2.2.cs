@@ -625,8 +625,10 @@ namespace SponCom2
         }
 
         /// <summary>
-        /// Mono does not parse a NumericUpDown's Text into its Value when the Text is set in code,
-        /// as .NET does when Value is next read, so the values set above are taken here.
+        /// Mono marks a NumericUpDown's text as set by code when its Value is set, and clears the
+        /// mark only at the next change of text, which does not come when that text is already
+        /// shown; the next change, a Text set in code or the user's edit, is then never parsed.
+        /// So the values set in code are taken here, and the mark is cleared, as .NET clears it.
         /// </summary>
         private void TakeNumericTexts(System.Windows.Forms.Control ctlParent)
         {
@@ -634,6 +636,7 @@ namespace SponCom2
             if (nudThis != null)
             {
                 nudThis.Value = Math.Max(nudThis.Minimum, Math.Min(nudThis.Maximum, ExtractFromFormCommon(nudThis.Text)));
+                typeof(UpDownBase).GetProperty("ChangingText", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nudThis, false, null);
             }
             foreach (System.Windows.Forms.Control item in ctlParent.Controls)
             {

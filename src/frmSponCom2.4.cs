@@ -112,6 +112,7 @@ namespace SponCom2
         {
             g_blnNew = true;
             this.ClearValuesOnForms2();
+            this.TakeNumericTexts(this);
             var sciInfoEmpty = new SponComInfo();
             sciInfoEmpty.Initialize();
             sciInfo = sciInfoEmpty;

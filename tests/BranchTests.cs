@@ -89,6 +89,28 @@ namespace SponCom2.Tests
         }
 
         [Fact]
+        public void AValueTypedAfterTheLastRecordIsReopenedIsTaken()
+        {
+            frmSponCom2 form = Harness.StartFresh();
+            Harness.WithModal(() => Harness.Click(form, "menuItem3_Click_2"),
+                dialog => Harness.Field<OpenFileDialog>(form, "ofdOpen").FileName = Path.Combine(Harness.DataDir, "Sample.ALX"));
+            Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
+                dialog => Harness.Field<SaveFileDialog>(form, "sfdSave").FileName = Path.Combine(Harness.DataDir, "sample.SPN"));
+            Harness.CloseAll();
+            frmSponCom2 next = Harness.Start();
+
+            foreach (NumericUpDown box in Harness.Field<NumericUpDown[]>(next, "g_nudArray"))
+            {
+                decimal typed = box.Value == box.Minimum ? box.Maximum : box.Minimum;
+                foreach (Control part in box.Controls)
+                    if (part is TextBox)
+                        part.Text = typed.ToString();
+
+                Assert.True(typed == box.Value, box.Name + " kept " + box.Value + " under " + box.Text);
+            }
+        }
+
+        [Fact]
         public void ANewRecordDoesNotOverwriteTheLastSavedFileOnClose()
         {
             frmSponCom2 form = Harness.StartFresh();
