@@ -347,6 +347,8 @@ namespace SponCom2.Tests
                 if (!running.HasExited)
                     running.Kill();
             }
+            string help = Path.Combine(Path.GetDirectoryName(typeof(frmSponCom2).Assembly.Location), "SponCom 2.0 Help.chm");
+            Assert.Equal("ITSF", new string(File.ReadAllText(help, System.Text.Encoding.ASCII).Take(4).ToArray()));
         }
 
         [Fact]
