@@ -92,10 +92,8 @@ namespace SponCom2.Tests
         public void AValueTypedAfterTheLastRecordIsReopenedIsTaken()
         {
             frmSponCom2 form = Harness.StartFresh();
-            Harness.WithModal(() => Harness.Click(form, "menuItem3_Click_2"),
-                dialog => Harness.Field<OpenFileDialog>(form, "ofdOpen").FileName = Path.Combine(Harness.DataDir, "Sample.ALX"));
-            Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
-                dialog => Harness.Field<SaveFileDialog>(form, "sfdSave").FileName = Path.Combine(Harness.DataDir, "sample.SPN"));
+            JobTests.Import(form, Path.Combine(Harness.DataDir, "Sample.ALX"));
+            JobTests.SaveAs(form, Path.Combine(Harness.DataDir, "sample.SPN"));
             Harness.CloseAll();
             frmSponCom2 next = Harness.Start();
 
@@ -114,11 +112,9 @@ namespace SponCom2.Tests
         public void ANewRecordDoesNotOverwriteTheLastSavedFileOnClose()
         {
             frmSponCom2 form = Harness.StartFresh();
-            Harness.WithModal(() => Harness.Click(form, "menuItem3_Click_2"),
-                dialog => Harness.Field<OpenFileDialog>(form, "ofdOpen").FileName = Path.Combine(Harness.DataDir, "Sample.ALX"));
+            JobTests.Import(form, Path.Combine(Harness.DataDir, "Sample.ALX"));
             string file = Path.Combine(Harness.DataDir, "kept.SPN");
-            Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
-                dialog => Harness.Field<SaveFileDialog>(form, "sfdSave").FileName = file);
+            JobTests.SaveAs(form, file);
             Harness.WithModal(() => Harness.Click(form, "menuItem4_Click"), intro => { });
             Harness.Click(form, "mnuFileNewMultiple_Click");
 

@@ -30,13 +30,13 @@ namespace SponCom2.Tests
         }
 
         /// <summary>File > Import of the bundled sample, its dialog answered with the file.</summary>
-        static void Import(frmSponCom2 form, string file)
+        internal static void Import(frmSponCom2 form, string file)
         {
             Harness.WithModal(() => Harness.Click(form, "menuItem3_Click_2"),
                 dialog => F<OpenFileDialog>(form, "ofdOpen").FileName = file);
         }
 
-        static void SaveAs(frmSponCom2 form, string file)
+        internal static void SaveAs(frmSponCom2 form, string file)
         {
             Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
                 dialog => F<SaveFileDialog>(form, "sfdSave").FileName = file);

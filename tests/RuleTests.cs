@@ -155,8 +155,7 @@ namespace SponCom2.Tests
             Choose("cboFriability", "Low");
             Choose("cboGeoPropOverburden", "500 to 1,000 ft");
             string file = Path.Combine(Harness.DataDir, "choices.SPN");
-            Harness.WithModal(() => Harness.Click(form, "mnuSave_Click"),
-                dialog => Harness.Field<SaveFileDialog>(form, "sfdSave").FileName = file);
+            JobTests.SaveAs(form, file);
             Harness.SetStatic("g_blnChangesMade", false);
             Harness.WithModal(() => Harness.Click(form, "menuItem4_Click"), intro => { });
 
