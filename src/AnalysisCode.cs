@@ -26,10 +26,9 @@ namespace SponCom2
 			{
 				strTemp = "LOW";
 			}
-			// A bituminous coal with Sht exactly 70 matches none of the three branches, because
-			// the first needs < 70 and the last needs > 70. It stays "Undetermined". Sht of 100
-			// falls in MEDIUM and 100.01 falls in LOW.
-			if (sciInfo.Sht < (decimal)70 & sciInfo.CoalClass == "Bituminous")
+			// As in AmbCoalTemp, Sht of 70 or below is HIGH. Sht of 100 falls in MEDIUM and 100.01
+			// falls in LOW.
+			if (sciInfo.Sht <= (decimal)70 & sciInfo.CoalClass == "Bituminous")
 			{
 				strTemp = "HIGH";
 			}
@@ -192,20 +191,19 @@ namespace SponCom2
 			return blnReturnVal;
 		}
 		/// <summary>
-		/// Both cleat types must be present. Only HIGH coal can pass, because the MEDIUM test
-		/// inside the HIGH branch can never be true. The inner check with cut-offs above 6 and 2 is
-		/// what decides the result, since it is stricter than the outer check with 4 and 1.
+		/// Both cleat types must be present. HIGH coal passes with butt cleats above 4 or face
+		/// cleats above 1; MEDIUM coal needs the stricter cut-offs above 6 or 2.
 		/// </summary>
 		public bool CleatDensity(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
 			if (sciInfo.FaceCleats == true & sciInfo.ButtCleats == true)
 			{
-				if (sciInfo.Reactivity == "HIGH")
+				if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
 				{
 					if (sciInfo.ButtCleatDensity > (decimal)4 | sciInfo.FaceCleatDensity > (decimal)1 | sciInfo.Reactivity == "MEDIUM")
 					{
-						if ((sciInfo.ButtCleatDensity > (decimal)6) | (sciInfo.FaceCleatDensity > (decimal)2))
+						if ((sciInfo.Reactivity == "HIGH") | (sciInfo.ButtCleatDensity > (decimal)6) | (sciInfo.FaceCleatDensity > (decimal)2))
 						{
 							blnReturnVal = true;
 						}
@@ -456,12 +454,11 @@ namespace SponCom2
 					blnReturnVal = true;
 				}
 			}
-			else if (sciInfo.LWProdRate > (decimal)0)
+			else if (sciInfo.LWProdRate > (decimal)0 && sciInfo.LWLength > (decimal)0 && sciInfo.AvgSeamMined > (decimal)0)
 			{
 				// Converts production to an advance rate. Example: LWProdRate 1000, LWLength 1000
 				// and AvgSeamMined 6 give 1000 * 36.84 / 6000 = 6.14, which is below 15 and flags
-				// both HIGH and MEDIUM. A zero LWLength or AvgSeamMined throws
-				// DivideByZeroException.
+				// both HIGH and MEDIUM. Without a length and a height no rate can be estimated.
 				decimal decThisVal = sciInfo.LWProdRate * (decimal)36.84 / (sciInfo.LWLength * sciInfo.AvgSeamMined);
 				if (sciInfo.UseLongwall)
 				{
@@ -780,13 +777,13 @@ namespace SponCom2
 		public void BlnmoistureY(SponComInfo sciInfo)
 		{
 			string strThisRating = "";
-			// The rating bands leave gaps. Moisture of exactly 7.5 or exactly 10, or any value of
-			// 5 or below, gets an empty rating, yet the row is still added.
-			if (sciInfo.Moisture > (decimal)5 & sciInfo.Moisture < (decimal)7.5)
+			// The bands end at the MoistureEffect thresholds 7.5 and 10. A value of 5 or below
+			// gets an empty rating, yet the row is still added.
+			if (sciInfo.Moisture > (decimal)5 & sciInfo.Moisture <= (decimal)7.5)
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (sciInfo.Moisture > (decimal)7.5 & sciInfo.Moisture < (decimal)10)
+			else if (sciInfo.Moisture > (decimal)7.5 & sciInfo.Moisture <= (decimal)10)
 			{
 				strThisRating = "HIGH";
 			}

@@ -18,7 +18,7 @@ namespace SponCom2
         }
         public int ConvertStringToInteger(string strThis)
         {
-            return System.Convert.ToInt16(strThis);
+            return System.Convert.ToInt32(strThis);
         }
 
         public bool ConvertStringToBool(string strThis)
@@ -27,7 +27,7 @@ namespace SponCom2
             { return false; }
             else if (strThis == "1")
             { return true; }
-            else if (strThis.Substring(0, 1) == "-")
+            else if (strThis.StartsWith("-"))
             { return false; }
             else
             {
@@ -113,13 +113,15 @@ namespace SponCom2
                    {
                        info.Attributes = FileAttributes.Normal;
                    }
-                   System.IO.Stream stream = new FileStream(strBinFile, FileMode.Open, FileAccess.Read);
-                   BinaryFormatter bf = new BinaryFormatter();
-                   frmSponCom2.FileHeaderCoalBedStruct myObj = new frmSponCom2.FileHeaderCoalBedStruct();
-                   myObj = (frmSponCom2.FileHeaderCoalBedStruct)bf.Deserialize(stream);
-                   string strTarget = myObj.FileAndDir;
-                   stream.Close();
-                   return strTarget;
+                   using (System.IO.Stream stream = new FileStream(strBinFile, FileMode.Open, FileAccess.Read))
+                   {
+                       BinaryFormatter bf = new BinaryFormatter();
+                       frmSponCom2.FileHeaderCoalBedStruct myObj = new frmSponCom2.FileHeaderCoalBedStruct();
+                       myObj = (frmSponCom2.FileHeaderCoalBedStruct)bf.Deserialize(stream);
+                       string strTarget = myObj.FileAndDir;
+                       stream.Close();
+                       return strTarget;
+                   }
                }
                else
                {
@@ -158,7 +160,7 @@ namespace SponCom2
                        string strUpper = strBigDir.Substring(0, inthit);
                        strBigDir = strUpper;
                        if (strBigDir.Length == 2 && strBigDir.Substring(1, 1) == ":")
-                       { blnGood = false; } //end of the line..we've hit the root
+                       { blnGood = false; strBigDir += "\\"; } //end of the line..we've hit the root
 
                        foreach (string d in Directory.GetDirectories(strBigDir))//NOTE GetDirectories just returns the name and path of the target..not the contents
                        {
@@ -171,7 +173,7 @@ namespace SponCom2
 
 
                    }
-                   while (!(Directory.Exists(strFind)) && blnGood == true);
+                   while (!(Directory.Exists(Path.Combine(strBigDir, strFind))) && blnGood == true);
                    if (blnGood == false)
                    {
                        System.Windows.Forms.MessageBox.Show("The Directory could not be found!!");
@@ -240,12 +242,12 @@ namespace SponCom2
 
                    swrFile.WriteLine("<table>");
 
-                   swrFile.WriteLine("<thread>");
+                   swrFile.WriteLine("<thead>");
                    swrFile.WriteLine("<tr>");
                    swrFile.WriteLine("<th width='200' height='16' bgcolor='#66FFFF';>");
                    swrFile.WriteLine("<b>Header Information</b></th>");
                    swrFile.WriteLine("</tr>");
-                   swrFile.WriteLine(" </thread>");
+                   swrFile.WriteLine(" </thead>");
 
                    
                    foreach (string strRecord in sciThis.Items)
@@ -342,7 +344,7 @@ namespace SponCom2
                                    }
                                    swrFile.WriteLine(strHtml);
                                }
-                               swrFile.Write("</td></ul></tr>");
+                               swrFile.Write("</ul></td></tr>");
                            }
                        }
 

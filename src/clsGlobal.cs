@@ -53,12 +53,15 @@ namespace SponCom2
                 // get the last director back
                 intLastBS = strBigDir.LastIndexOf("\\");
                 // Needs at least one backslash in strBigDir. Each pass drops the last segment, so
-                // "C:\App\bin" becomes "C:\App", then "C:".
+                // "C:\App\bin" becomes "C:\App", then "C:\", the root.
                 strPriorDir = strBigDir.Substring(0, intLastBS);
                 strBigDir = strPriorDir;
                 // if we chewed it up, trigger off
                 if (strBigDir.Length == 2 && strBigDir.Substring(1, 1) == ":")
+                {
                     boolLooking = false;
+                    strBigDir += "\\";
+                }
                 //ok, we did not find it, backstep one more
                 foreach (String s in Directory.GetDirectories(strBigDir))
                 {
@@ -71,14 +74,13 @@ namespace SponCom2
                     }
                 }
             }
-            while (!Directory.Exists(strFind) && boolLooking);
+            while (!Directory.Exists(Path.Combine(strBigDir, strFind)) && boolLooking);
             if (!boolLooking)
             {
                 // oh oh, it didn't find it
                 MessageBox.Show("The Directory could not be found!!");
             }
-            // An empty string means no match. It also comes back with no message when the loop
-            // stops because a folder named strFind exists relative to the current directory.
+            // An empty string means no match.
             return "";
         }
 	}

@@ -149,6 +149,39 @@ namespace SponCom2.Tests
         }
 
         [Fact]
+        public void BituminousCoalAtTheSeventyDegreeLineIsRatedHigh()
+        {
+            SponComInfo info = new SponComInfo { CoalClass = "Bituminous", Sht = 70m };
+            Assert.Equal("HIGH", new AnalysisCode().DetermineReactivity(info));
+        }
+
+        [Fact]
+        public void CleatDensityUsesTheLowerLimitsForHighCoalAndTheHigherForMedium()
+        {
+            Check("chkGeoPropDensityFaceCleatsft");
+            Check("chkGeoPropDensityButtCleatsft");
+            HighCoal();
+            Set("numGeoPropDensityButtCleatsft", 5m);
+            Assert.Equal("HIGH", Row(Report(), "Cleat density:"));
+
+            Coal(45m, 4m, 8m, 12000m, 10m);
+            Assert.Null(Row(Report(), "Cleat density:"));
+            Set("numGeoPropDensityButtCleatsft", 7m);
+            Assert.Equal("MODERATE", Row(Report(), "Cleat density:"));
+        }
+
+        [Fact]
+        public void AProductionRateWithNoPanelLengthGivesNoAdvanceFinding()
+        {
+            HighCoal();
+            Harness.Field<RadioButton>(form, "rbLongwall").Checked = true;
+            Set("numMPProdRate", 1000m);
+            Set("numMPThickBoth", 6m);
+
+            Assert.Null(Row(Report(), "Rate of advance/retreat:"));
+        }
+
+        [Fact]
         public void FriabilityAndOverburdenChoicesSurviveSaveAndOpen()
         {
             Check("chkAnalysis");
