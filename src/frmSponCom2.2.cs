@@ -96,13 +96,14 @@ namespace SponCom2
                     //' Open the data file for reading.
                     try
                     {
-                        // The stream is closed only after a successful read; if Deserialize
-                        // throws, the catch below starts a blank record instead and the stream is
-                        // not closed there.
-                        System.IO.Stream istream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                        System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        bf.Binder = new SponComInfoBinder();
-                        sciInfo = (SponComInfo)bf.Deserialize(istream);
+                        // If Deserialize throws, the catch below starts a blank record instead;
+                        // the stream is closed either way.
+                        using (System.IO.Stream istream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                        {
+                            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            bf.Binder = new SponComInfoBinder();
+                            sciInfo = (SponComInfo)bf.Deserialize(istream);
+                        }
 
                         // A saved position of exactly (0,0) counts as "not set", so a form really
                         // placed at the screen corner will not be moved back there.
@@ -111,7 +112,6 @@ namespace SponCom2
                             Location = new System.Drawing.Point(sciInfo.Xpos, sciInfo.Ypos);
                         }
                         System.Collections.ArrayList arrayInfo = sciInfo.Items;
-                        istream.Close();
                         //' this fixes the color and padding
                         ccCode.LoadItems(arrayInfo, rtbItems);
 
@@ -302,10 +302,12 @@ namespace SponCom2
                         sciInfo.Items = ccCode.GetItemsFromListBox(rtbItems);
                         // FileMode.Create overwrites an existing file of that name without asking;
                         // the dialog is the only check on that.
-                        System.IO.Stream ostream = new System.IO.FileStream(strFileName, System.IO.FileMode.Create);
-                        System.Runtime.Serialization.IFormatter bf1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        bf1.Serialize(ostream, sciInfo);
-                        ostream.Close();
+                        using (System.IO.Stream ostream = new System.IO.FileStream(strFileName, System.IO.FileMode.Create))
+                        {
+                            System.Runtime.Serialization.IFormatter bf1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            bf1.Serialize(ostream, sciInfo);
+                            ostream.Close();
+                        }
                         WriteFileNameDirAndHeader();
                         SetLabelInfo(strFileName);
                         g_blnFileSaved = true;
@@ -474,6 +476,7 @@ namespace SponCom2
             }
             catch (Exception ex)
             {
+                g_blnLoading = false;
                 strFileName = Convert.ToString(ex);
                 System.Windows.Forms.MessageBox.Show(strFileName);
             }
@@ -606,6 +609,7 @@ namespace SponCom2
             // Restored last so that the check box events fired above do not see the flag from the
             // file too early.
             g_blnMoistureConversionMade = sciInfo.MoistureConvertMade;
+            g_decHydrogenNotRemoved = g_decOxygenNotRemoved = 0M;
 
             // The stored items are joined with nothing between them, so each item must carry its
             // own line breaks.
@@ -1298,10 +1302,12 @@ namespace SponCom2
                     sciInfo.Xpos = Location.X;
                     sciInfo.Ypos = Location.Y;
                     sciInfo.LastDirectory = g_strLastDirectory;
-                    System.IO.Stream ostream = new System.IO.FileStream(strFileName, System.IO.FileMode.Create);
-                    System.Runtime.Serialization.IFormatter bf1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    bf1.Serialize(ostream, sciInfo);
-                    ostream.Close();
+                    using (System.IO.Stream ostream = new System.IO.FileStream(strFileName, System.IO.FileMode.Create))
+                    {
+                        System.Runtime.Serialization.IFormatter bf1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        bf1.Serialize(ostream, sciInfo);
+                        ostream.Close();
+                    }
                 }
                 else
                 {

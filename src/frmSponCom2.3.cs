@@ -81,7 +81,8 @@ namespace SponCom2
                 {
                     strRank = "Anthracite";
                 }
-                else if (dblFCRank < 92.0M && dblBTURank > 10500.0M && ReturnAgglomerating() == false)
+                // Agglomerating coal is reclassed just below, where the question is asked once.
+                else if (dblFCRank < 92.0M && dblBTURank > 10500.0M)
                 {
                     strRank = "Semianthracite";
                 }

@@ -416,12 +416,14 @@ namespace SponCom2
                         fiFile.Attributes = FileAttributes.Normal;
                     }
 
-                    Stream sFile = new FileStream(strFile, FileMode.Open, FileAccess.Read);
                     BinaryFormatter bfFile = new BinaryFormatter();
                     FileHeaderCoalBedStruct timpfstruct = new FileHeaderCoalBedStruct();
-                    timpfstruct = (FileHeaderCoalBedStruct)bfFile.Deserialize(sFile);
-                    // article says deserialize() throws an exception but no example available, so try/catch worked.
-                    sFile.Close();
+                    using (Stream sFile = new FileStream(strFile, FileMode.Open, FileAccess.Read))
+                    {
+                        timpfstruct = (FileHeaderCoalBedStruct)bfFile.Deserialize(sFile);
+                        // article says deserialize() throws an exception but no example available, so try/catch worked.
+                        sFile.Close();
+                    }
                     sciInfo.Items = timpfstruct.arlHeader;
                     string strThis = timpfstruct.FileAndDir;
                     txtCoalbedName.Text = timpfstruct.CoalBed;
@@ -525,7 +527,7 @@ namespace SponCom2
 
                 fiDelDataFile.Refresh();
                 fiDelDataFile.Attributes = FileAttributes.Hidden;
-                fiDelDataFile.Attributes = FileAttributes.ReadOnly;
+                fiDelDataFile.Attributes = FileAttributes.Hidden | FileAttributes.ReadOnly;
             }
             catch (Exception e)
             {
@@ -857,13 +859,15 @@ namespace SponCom2
                     // ' added items array for file header
                     ArrayList arlItems = ccCode.GetItemsFromListBox(rtbItems);
                     sciInfo.Items = arlItems;
-                    Stream sFile = new FileStream(strFile, FileMode.Create);
-                    IFormatter iFormat = new BinaryFormatter();
+                    using (Stream sFile = new FileStream(strFile, FileMode.Create))
+                    {
+                        IFormatter iFormat = new BinaryFormatter();
                     
 
 
-                    iFormat.Serialize(sFile, sciInfo);
-                    sFile.Close();
+                        iFormat.Serialize(sFile, sciInfo);
+                        sFile.Close();
+                    }
                     WriteFileNameDirAndHeader();
                     SetLabelInfo(strFile);
                     g_blnChangesMade = false;
@@ -1002,10 +1006,13 @@ namespace SponCom2
                         SaveDirectory(strThis);
                         g_strFileDirectoryName = strThis;
                         g_blnLoading = true;
-                        FileStream fsThis = new FileStream(strThis, FileMode.Open);
-                        BinaryFormatter bfThis = new BinaryFormatter();
-                        sciInfo = (SponComInfo)bfThis.Deserialize(fsThis);
-                        fsThis.Close();
+                        using (FileStream fsThis = new FileStream(strThis, FileMode.Open))
+                        {
+                            BinaryFormatter bfThis = new BinaryFormatter();
+                            bfThis.Binder = new SponComInfoBinder();
+                            sciInfo = (SponComInfo)bfThis.Deserialize(fsThis);
+                            fsThis.Close();
+                        }
                         TransferValuesIn(); // done 8/4/2010
                         this.CheckNumbersGeoAdjustment();
                         WriteFileNameDirAndHeader();
@@ -1023,6 +1030,7 @@ namespace SponCom2
             }
             catch (Exception e)
             {
+                g_blnLoading = false;
                 if (e.ToString().Contains("InvalidCastException") == true)
                 {
                     // message box (6-10-10)
@@ -1053,7 +1061,7 @@ namespace SponCom2
             {
                 foreach (Process clsProcess in Process.GetProcesses())
                 {
-                    if (ReturnProcessName(clsProcess).StartsWith(strName) == true)
+                    if (ReturnProcessName(clsProcess) == strName)
                     {
                         clsProcess.Kill();
                         blnReturn = true;

@@ -533,6 +533,7 @@ namespace SponCom2
             else
             {
                 dcmlSubtotalU = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh;
+                this.lblMoistureU.Visible = false;
                 this.lblMoistureVal.Visible = false;
             }
 
@@ -567,7 +568,7 @@ namespace SponCom2
             else
             {
                 dcmlSubtotalU2 = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh;
-                lblMoistureU.Visible = true;
+                lblMoistureU.Visible = false;
                 this.lblMoistureVal.Visible = false;
             }
             lblFinalU.Text = dcmlSubtotalU2.ToString();

@@ -500,7 +500,10 @@ namespace SponCom2
 				if (blnTo)
 				{
 					// Instead of going below the control's Minimum, the value is held at the
-					// Minimum. That is 0.1 when moisture is in the analysis.
+					// Minimum. That is 0.1 when moisture is in the analysis. The part not taken
+					// out is kept, so that the reverse adds back only what was taken.
+					g_decHydrogenNotRemoved = Math.Max(0M, decTempH - (numCoalPropUltHydrogen.Value - numCoalPropUltHydrogen.Minimum));
+					g_decOxygenNotRemoved = Math.Max(0M, decTempO - (numCoalPropUltOxygen.Value - numCoalPropUltOxygen.Minimum));
 					if ((numCoalPropUltHydrogen.Value - decTempH) >=
 						numCoalPropUltHydrogen.Minimum)
 					{
@@ -523,8 +526,8 @@ namespace SponCom2
 				}
 				else//Reverse the changes
 				{
-					numCoalPropUltHydrogen.Value += decTempH;
-					numCoalPropUltOxygen.Value += decTempO;
+					numCoalPropUltHydrogen.Value += decTempH - g_decHydrogenNotRemoved;
+					numCoalPropUltOxygen.Value += decTempO - g_decOxygenNotRemoved;
 				}
 
 				numCoalPropUltHydrogen.Refresh();
@@ -680,7 +683,7 @@ namespace SponCom2
 			}
 			else
 			{
-				errorProvider1.Clear();
+				errorProvider1.SetError(numCoalPropPyriticSulfur, "");
 			}
 
 		}
@@ -773,11 +776,11 @@ namespace SponCom2
 				{
 					if (intX >= 103 && intX <= 159)
 					{
-						return ("22,37");
+						return ("23,37");
 					}
 					if (intX >= 250 && intX <= 303)
 					{
-						return ("22,38");
+						return ("24,38");
 					}
 					if (intX >= 459 && intX <= 517)
 					{
@@ -819,11 +822,11 @@ namespace SponCom2
 				}
 				if (CheckThisLocation(432, 318))
 				{
-					return ("29,2");
+					return ("28,2");
 				}
 				if (CheckThisLocation(432, 346))
 				{
-					return ("28,3");
+					return ("29,3");
 				}
 				if (CheckThisLocation(432, 374))
 				{

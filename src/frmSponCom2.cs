@@ -272,6 +272,14 @@ namespace SponCom2
 		/// </summary>
 		private int g_intOriginalTabIndex;
 		
+		/// <summary>
+		/// The parts of the water's hydrogen and oxygen that MoistureConvert could not take out
+		/// because the value was held at its Minimum.
+		/// </summary>
+		private decimal g_decHydrogenNotRemoved;
+		
+		private decimal g_decOxygenNotRemoved;
+		
 		#region Form Constructor and Dispose
 		
 		public frmSponCom2()

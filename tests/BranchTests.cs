@@ -29,8 +29,9 @@ namespace SponCom2.Tests
                 Tuple.Create(2, "numGeoPropDistanceftPyriteFloor", "17,19"), Tuple.Create(2, "numGeoPropDensityFaceCleatsft", "14,20"),
                 Tuple.Create(2, "numGeoPropDensityButtCleatsft", "14,21"), Tuple.Create(2, "numGeoPropCoalGeoSourseDeg", "16,25"),
                 Tuple.Create(2, "numGeoPropCoalGeoSeamaffected", "16,26"), Tuple.Create(2, "numGeoPropSeamThickAvg", "22,35"),
-                Tuple.Create(2, "numGeoPropSeamGradMin", "11,36"), Tuple.Create(3, "numMCDFahren", "31,13"),
-                Tuple.Create(4, "numMPgob", "30,1"), Tuple.Create(4, "numMPHeadgate", "29,2"), Tuple.Create(4, "numMPTailgate", "28,3"),
+                Tuple.Create(2, "numGeoPropSeamGradMin", "11,36"),
+                Tuple.Create(2, "cbJoints", "23,37"), Tuple.Create(2, "cbDykes", "24,38"), Tuple.Create(3, "numMCDFahren", "31,13"),
+                Tuple.Create(4, "numMPgob", "30,1"), Tuple.Create(4, "numMPHeadgate", "28,2"), Tuple.Create(4, "numMPTailgate", "29,3"),
                 Tuple.Create(4, "numMPThickBoth", "12,4"), Tuple.Create(4, "numMPAdvance", "32,5"), Tuple.Create(4, "numMPProdRate", "32,6"),
                 Tuple.Create(4, "numMPLengthPanel", "27,7"), Tuple.Create(4, "numMPWidthPanel", "27,8"),
             };

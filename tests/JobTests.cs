@@ -180,6 +180,11 @@ namespace SponCom2.Tests
             F<CheckBox>(form, "chkMoistureInAnalysis").Checked = false;
             Assert.Equal(5m, F<NumericUpDown>(form, "numCoalPropUltHydrogen").Value);
             Assert.Equal(15m, F<NumericUpDown>(form, "numCoalPropUltOxygen").Value);
+            F<NumericUpDown>(form, "numCoalPropUltHydrogen").Value = 0.5m;
+            F<CheckBox>(form, "chkMoistureInAnalysis").Checked = true;
+            Assert.Equal(0.1m, F<NumericUpDown>(form, "numCoalPropUltHydrogen").Value);
+            F<CheckBox>(form, "chkMoistureInAnalysis").Checked = false;
+            Assert.Equal(0.5m, F<NumericUpDown>(form, "numCoalPropUltHydrogen").Value);
 
             F<NumericUpDown>(form, "numCoalPropUltSulfur").Value = 2m;
             F<NumericUpDown>(form, "numCoalPropPyriticSulfur").Value = 1.5m;
@@ -331,7 +336,7 @@ namespace SponCom2.Tests
         public void J14_HelpStartsNoSecondViewerAndClosingEndsIt()
         {
             frmSponCom2 form = Harness.StartFresh();
-            string viewer = Path.Combine(Harness.DataDir, "hhviewer");
+            string viewer = Path.Combine(Harness.DataDir, "hh");
             File.Copy("/bin/sleep", viewer, true);
             System.Diagnostics.Process running = System.Diagnostics.Process.Start(viewer, "60");
             try
