@@ -489,7 +489,7 @@ namespace SponCom2
             sciInfo.Results.Add(ResultsStructInstance);
         }
 
-    #region FORM_EVENT_HANDLERS_SECTION___
+    #region Form Event Handlers
 
         /// <summary>
         /// Unchecking resets the value to 0 so that ExtractValuesFromForm reads 0 for a disabled
@@ -586,7 +586,7 @@ namespace SponCom2
 
     #endregion
 
-    #region HELPER_METHODS_SECTION___
+    #region Helper Methods
 
         /// <summary>
         /// Empty text gives 0. Any other non-numeric text makes Convert.ToDecimal throw a

@@ -99,7 +99,7 @@ namespace SponCom2
 			}
 		}
 		#endregion
-	#region Code
+	#region Help Texts
 		/// <summary>
 		/// Fills the help texts and control captions by index. Indexes in the two arrays are
 		/// referenced as pairs by IdentifyNudControl, so renumbering one means updating those
