@@ -746,7 +746,7 @@ namespace SponCom2
 		/// Builds one result row. The parameter label picks the category, so every label passed in
 		/// must be one that ReturnCorrectCategory recognises.
 		/// </summary>
-		static void AddToResults2(string str1, string str2, string[] strArray, SponComInfo sciInfo)
+		static void AddToResults(string str1, string str2, string[] strArray, SponComInfo sciInfo)
 		{
 			frmSponCom2.ResultsStruct thisResult = new frmSponCom2.ResultsStruct();
 			thisResult.ArraryRisks = strArray;
@@ -792,7 +792,7 @@ namespace SponCom2
 				strThisRating = "VERY HIGH";
 			}
 			string[] strRiskArray = new string[] { "Heat generation due to heat-of-wetting effect." };
-			AddToResults2("Moisture content:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Moisture content:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpyriteY(SponComInfo sciInfo)
 		{
@@ -813,7 +813,7 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Heat generation due to pyrite oxidation.", "Degradation of coal particles." };
-			AddToResults2("Pyritic sulfur content:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Pyritic sulfur content:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnfriabilityY(SponComInfo sciInfo)
 		{
@@ -831,31 +831,31 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Generation of fresh surfaces available for oxidation and heat-of-wetting." };
-			AddToResults2("Friability:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Friability:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnprevoxY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Air and moisture leakage through previously oxidized coal due to high pressure differentials.", "Increase in coal friability." };
-			AddToResults2("Previous oxidation:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Previous oxidation:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnresinimpurityY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Possible heat generation due to oxidation of impurities." };
-			AddToResults2("Impurities:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Impurities:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnfaults1Y(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating." };
-			AddToResults2("Faults:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Faults:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnfaults2Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Air and water migration to sealed areas from the surface." };
-			AddToResults2("Faults:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Faults:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnoverburden1Y(SponComInfo sciInfo)
 		{
@@ -873,55 +873,55 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Air and water migration to sealed areas from the surface." };
-			AddToResults2("Overburden:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Overburden:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnoverburden2Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Air leakage into sealed areas due to floor heave.", "Increased rib sloughage." };
-			AddToResults2("Overburden:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Overburden:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlncleatsY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Air leakage through cleated coal due to pressure differntials.", "Increased coal surfaces." };
-			AddToResults2("Cleat density:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Cleat density:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnjointsY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Air and water leakage into sealed areas.", "Roof control impact", "Intra-gob communication." };
-			AddToResults2("Joints:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Joints:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlndykesY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating.", "Increase in friability and changes in coal properties near dikes." };
-			AddToResults2("Dikes:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Dikes:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnchannelsY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Air and water leakage into sealed areas.", "Mining delays leading to gob self-heating." };
-			AddToResults2("Channel deposits:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Channel deposits:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnclayY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Mining delays leading to gob self-heating." };
-			AddToResults2("Clay veins:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Clay veins:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blngeothermal1Y(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
-			AddToResults2("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blngeothermal2Y(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
-			AddToResults2("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Geothermal sources:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnburnzoneY(SponComInfo sciInfo)
 		{
@@ -929,43 +929,43 @@ namespace SponCom2
 			// case. Anything that compares ratings exactly will see them as different.
 			string strThisRating = "Moderate";
 			string[] strRiskArray = new string[] { "Increase in coal friability in and around burn zone.", "Air and moisture leakage in burn zone areas due to high pressure differentials." };
-			AddToResults2("Burn zones:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Burn zones:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpRFloorY(SponComInfo sciInfo)
 		{
 			string strThisRating = "High";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals.", "Possible self-heating of coal due to pyrite oxidation." };
-			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpRFloorpY(SponComInfo sciInfo)
 		{
 			string strThisRating = "Moderate";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals.", "Possible self-heating of coal due to pyrite oxidation." };
-			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnfriderY(SponComInfo sciInfo)
 		{
 			string strThisRating = "High";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
-			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnfriderpY(SponComInfo sciInfo)
 		{
 			string strThisRating = "Moderate";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
-			AddToResults2("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams in floor:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpfloorY(SponComInfo sciInfo)
 		{
 			string strThisRating = "High";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
-			AddToResults2("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpfloorpY(SponComInfo sciInfo)
 		{
 			string strThisRating = "Moderate";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture due to floor heave, fracturing, and leakage under seals." };
-			AddToResults2("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Pyrite deposits in floor:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpRRoofY(SponComInfo sciInfo)
 		{
@@ -979,13 +979,13 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
-			AddToResults2("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams and pyrite:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnrriderY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
-			AddToResults2("Rider seams in roof:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rider seams in roof:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnproofY(SponComInfo sciInfo)
 		{
@@ -999,13 +999,13 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Exposure to air and moisture in gob after caving.", "Exposure to air and moisture near seals due to high pressure differentials." };
-			AddToResults2("Pyrite deposits in roof:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Pyrite deposits in roof:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnambientY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased coal oxidation rate due to increased coal temperature." };
-			AddToResults2("Ambient temperature:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Ambient temperature:", strThisRating, strRiskArray, sciInfo);
 		}
 		/// <summary>
 		/// The flag picks HIGH (SeamThickness1) or MODERATE (the MEDIUM checks). The label stays
@@ -1023,97 +1023,97 @@ namespace SponCom2
 				strThisRating = "MODERATE";
 			}
 			string[] strRiskArray = new string[] { "Large quantities of coal in worked-out areas." };
-			AddToResults2("Seam thickness:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Seam thickness:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlngradientY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Bouyancy and temperature gradient effects in worked-out areas." };
-			AddToResults2("Seam gradient:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Seam gradient:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnheave1Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "HIGH";
 			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
-			AddToResults2("Floor heave:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Floor heave:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnheave2Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
-			AddToResults2("Floor heave:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Floor heave:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnheavepY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Potential air and moisture leakage into sealed areas.", "Exposure of rider seams and/or pyrite deposits to air and moisture." };
-			AddToResults2("Floor heave potential:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Floor heave potential:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnrib1Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "HIGH";
 			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
-			AddToResults2("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnrib2Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
-			AddToResults2("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rib sloughage:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnribpY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Increased amounts of exposed coal surfaces liable to oxidation and heat-of-wetting." };
-			AddToResults2("Rib sloughage potential:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rib sloughage potential:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnhistory0Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "HIGH";
 			string[] strRiskArray = new string[] { "Previous history of self-heating indicates that coal has high self-heating potential under certain conditions." };
-			AddToResults2("History:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("History:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void Blnhistory4Y(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Previous history of self-heating indicates that coal has moderate self-heating potential under certain conditions." };
-			AddToResults2("History:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("History:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnlwrateY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Build-up of heat behind suports due to longer residence time of gob coal in critical air velocity zone." };
-			AddToResults2("Rate of advance/retreat:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Rate of advance/retreat:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpanelY(SponComInfo sciInfo)
 		{
 			string strThisRating = "MODERATE";
 			string[] strRiskArray = new string[] { "Large panel dimensions increase gob size and potential for build-up of heat due to longer residence time of gob coal in critical." };
-			AddToResults2("Panel dimensions:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Panel dimensions:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnrecoveryY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased amounts of coal in gob liable to oxidation and heat-of-wetting." };
-			AddToResults2("Recovery ratio:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Recovery ratio:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnvbsY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased exposure of gob coal to air and moisture due to large quantity of air leakage behind supports.", "Critical air velocity zone pushed deeper into gob." };
-			AddToResults2("Face ventilation leakage:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Face ventilation leakage:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlncavingY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased air and moisture leakage into gob and worked-out areas.", "Intra-gob communication." };
-			AddToResults2("Caving height:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Caving height:", strThisRating, strRiskArray, sciInfo);
 		}
 		public void BlnpillarY(SponComInfo sciInfo)
 		{
 			string strThisRating = CompareToReactivity(sciInfo);
 			string[] strRiskArray = new string[] { "Increased amounts of coal in gob as a result of pillar crushing.", "Instability of gob seals." };
-			AddToResults2("Pillar design:", strThisRating, strRiskArray, sciInfo);
+			AddToResults("Pillar design:", strThisRating, strRiskArray, sciInfo);
 		}
 		/// <summary>
 		/// Maps a result label to one of four categories. Matching ignores case and drops a

@@ -190,7 +190,7 @@ namespace SponCom2
            }
        }
 
-       public void PublishHtmlResults2(string strFileName, SponComInfo sciThis, bool blnValid, bool blnUltProxEntered)
+       public void PublishHtmlResults(string strFileName, SponComInfo sciThis, bool blnValid, bool blnUltProxEntered)
        {
            try
            {

@@ -16,7 +16,7 @@ namespace SponCom2
 
         private void frmReport_Load(object sender, EventArgs e)
         {
-            // the report page is written by PublishHtmlResults2 or copied from the sample
+            // the report page is written by PublishHtmlResults or copied from the sample
             string strFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             strFolder += @"\SponCom2\IOData";
             toolStripMenuItem1.Enabled = frmSponCom2.g_blnAllowPrint;

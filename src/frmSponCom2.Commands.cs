@@ -111,7 +111,7 @@ namespace SponCom2
         private void DoANew()
         {
             g_blnNew = true;
-            this.ClearValuesOnForms2();
+            this.ClearValuesOnForms();
             this.TakeNumericTexts(this);
             var sciInfoEmpty = new SponComInfo();
             sciInfoEmpty.Initialize();
@@ -207,12 +207,12 @@ namespace SponCom2
                 {
                     this.CheckForSampleFile();
                     this.MessageCommon();
-                    this.ReportCommon2();
+                    this.ShowReportOnTab();
                 }
                 else
                 {
                     this.MessageCommon();
-                    this.ReportCommon2();
+                    this.ShowReportOnTab();
                 }
             }
             else
@@ -221,12 +221,12 @@ namespace SponCom2
             }
         }
 
-        private void ReportCommon2()
+        private void ShowReportOnTab()
         {
             // trying to fix the problem where the web
             // is not initialized until after it is called. v5.2.3v
             this.CalculateProgress();
-            this.ReportCommmon4();
+            this.WriteReportFile();
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             path += @"\SponCom2\IOData\";
             string filepath = path + "SponCom2Results.html";
@@ -691,7 +691,7 @@ namespace SponCom2
             this.MakeAllControlsHelpEventHandler();
         }
 
-        private void ClearValuesOnForms2()
+        private void ClearValuesOnForms()
         {
             // v2010 completed
             foreach (CheckBox chk in g_chkArray)
@@ -1186,7 +1186,7 @@ namespace SponCom2
                 blnSuccess = MessageCommon();
                 if (blnSuccess == true)
                 {
-                    ReportCommmon4();
+                    WriteReportFile();
                     g_blnAllowPrint = true;
                     var frmRptForm = new frmReport();
                     frmRptForm.ShowDialog();
@@ -1194,7 +1194,7 @@ namespace SponCom2
             }
         }
 
-        private void ReportCommmon4()
+        private void WriteReportFile()
         {
             sciInfo.Results.Clear();
             this.ExtractValuesFromForm();
@@ -1203,11 +1203,11 @@ namespace SponCom2
             int intNumEntries = CoalPropertyEntries() + GeologicalPropertyEntries() + MiningConditionsEntries() + MiningMethodsEntries();
             if (intNumEntries < 3)
             {
-                ccCode.PublishHtmlResults2("SponCom2Results.html", sciInfo, false, this.UltimateAndProximatePopulated());
+                ccCode.PublishHtmlResults("SponCom2Results.html", sciInfo, false, this.UltimateAndProximatePopulated());
             }
             else
             {
-                ccCode.PublishHtmlResults2("SponCom2Results.html", sciInfo, true, true);
+                ccCode.PublishHtmlResults("SponCom2Results.html", sciInfo, true, true);
             }
         }
     }

@@ -580,7 +580,7 @@ namespace SponCom2
         private void ReportCurrentCommon()
         {
             btnshowexample.Text = "View Example";
-            ReportCommon2();
+            ShowReportOnTab();
         }
 
 

@@ -565,7 +565,7 @@ namespace SponCom2
 		/// error icon only if some test failed for it on this call. g_blnErrorOnTab2 is reset on
 		/// each call, so it reflects the last group checked.
 		/// </summary>
-		private void SetErrorCommon2(NumericUpDown nudMax,
+		private void SetErrorCommon(NumericUpDown nudMax,
 			NumericUpDown nudAvg, NumericUpDown nudMin)
 		{
 			//Check to see that the average isn't 
@@ -616,22 +616,22 @@ namespace SponCom2
 
 		private void numGeoPropSeamThickMax_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
+			SetErrorCommon(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
 		}
 
 		private void numGeoPropSeamThickMin_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
+			SetErrorCommon(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
 		}
 
 		private void numGeoPropSeamGradMax_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
+			SetErrorCommon(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
 		}
 
 		private void numGeoPropSeamGradMin_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
+			SetErrorCommon(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
 		}
 
 		private void mnuImport_Click_1(object sender, EventArgs e)
@@ -880,12 +880,12 @@ namespace SponCom2
 
 		private void numGeoPropSeamThickAvg_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
+			SetErrorCommon(numGeoPropSeamThickMax, numGeoPropSeamThickAvg, numGeoPropSeamThickMin);
 		}
 
 		private void numGeoPropSeamGradAvg_ValueChanged(object sender, EventArgs e)
 		{
-			SetErrorCommon2(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
+			SetErrorCommon(numGeoPropSeamGradMax, numGeoPropSeamGradAvg, numGeoPropSeamGradMin);
 		}
 
 		private void tbcTabs_MouseClick(object sender, MouseEventArgs e)

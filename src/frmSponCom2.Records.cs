@@ -585,8 +585,8 @@ namespace SponCom2
                 chkEventsSilos.Checked = sciInfo.MineHistory[5];
             }
             numMCDFahren.Text = sciInfo.AmbientTemp.ToString();
-            cboMCFloorHeave.SelectedIndex = ReturnControlIndexCommon2((int)sciInfo.FloorHeave, cboMCFloorHeave);
-            cboMCRibSloughage.SelectedIndex = ReturnControlIndexCommon2((int)sciInfo.RibSloughage, cboMCRibSloughage);
+            cboMCFloorHeave.SelectedIndex = ReturnControlIndexCommon((int)sciInfo.FloorHeave, cboMCFloorHeave);
+            cboMCRibSloughage.SelectedIndex = ReturnControlIndexCommon((int)sciInfo.RibSloughage, cboMCRibSloughage);
             if (sciInfo.UseLongwall == true)
             {
                 rbLongwall.Checked = true;
@@ -711,7 +711,7 @@ namespace SponCom2
         /// Maps a percentage to three choices: 0 to 25 gives 0, above 25 and below 75 gives 1, and
         /// 75 or more gives 2. Zero and negative values give 0.
         /// </summary>
-        private short ReturnControlIndexCommon2(int intValue, System.Windows.Forms.ComboBox cboThis)
+        private short ReturnControlIndexCommon(int intValue, System.Windows.Forms.ComboBox cboThis)
         {
             if (intValue >= 0 && cboThis.Items[0].ToString().StartsWith("<", System.StringComparison.CurrentCulture))
             {

@@ -9,7 +9,7 @@ namespace SponCom2.Tests
 {
     /// <summary>
     /// The report's rules, run as View Report runs them: the fields filled in on the form, then
-    /// ReportCommmon4 (ExtractValuesFromForm, EvaluateConditions, the page).
+    /// WriteReportFile (ExtractValuesFromForm, EvaluateConditions, the page).
     /// </summary>
     [Collection("main window")]
     public class RuleTests : IDisposable
@@ -60,7 +60,7 @@ namespace SponCom2.Tests
 
         List<frmSponCom2.ResultsStruct> Report()
         {
-            Harness.Call(form, "ReportCommmon4");
+            Harness.Call(form, "WriteReportFile");
             return Harness.Info.Results.Cast<frmSponCom2.ResultsStruct>().ToList();
         }
 
