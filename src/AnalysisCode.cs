@@ -212,7 +212,7 @@ namespace SponCom2
 			}
 			return blnReturnVal;
 		}
-		public bool GethermalSources1(SponComInfo sciInfo)
+		public bool GeothermalSources1(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
 			if (sciInfo.GeoSource)
@@ -228,10 +228,10 @@ namespace SponCom2
 			return blnReturnVal;
 		}
 		/// <summary>
-		/// This is the fallback to GethermalSources1 for when no temperature is given (GeoTemp
+		/// This is the fallback to GeothermalSources1 for when no temperature is given (GeoTemp
 		/// &lt;= 0) but a percentage is.
 		/// </summary>
-		public bool GethermalSources2(SponComInfo sciInfo)
+		public bool GeothermalSources2(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
 			if (sciInfo.GeoSource)
@@ -659,7 +659,7 @@ namespace SponCom2
 			}
 			return blnReturnVal;
 		}
-		public bool GelologyClayVeins(SponComInfo sciInfo)
+		public bool GeologyClayVeins(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
 			if (sciInfo.Reactivity == "HIGH" & sciInfo.Clay > (decimal)30 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Clay > (decimal)49)

@@ -281,9 +281,9 @@ namespace SponCom2
             }
 
             bool blnDykes = anlCode.GeologyDykes(sciInfo);
-            bool blnClay = anlCode.GelologyClayVeins(sciInfo);
-            bool blnSource1 = anlCode.GethermalSources1(sciInfo);
-            bool blnSource2 = anlCode.GethermalSources2(sciInfo);
+            bool blnClay = anlCode.GeologyClayVeins(sciInfo);
+            bool blnSource1 = anlCode.GeothermalSources1(sciInfo);
+            bool blnSource2 = anlCode.GeothermalSources2(sciInfo);
             bool blnBurnZone = anlCode.GeologyBurnZone(sciInfo);
             // The floor structure result feeds several later floor tests, so it must be computed
             // before them.
