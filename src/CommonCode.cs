@@ -102,9 +102,9 @@ namespace SponCom2
            {
                 //grab the filename from the binary file in IOData (what's in this file indicates the most
                 //recent full filename and path of the current data in SponCom
-               string mystring = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-               mystring = mystring + "\\SponCom2\\IOData";//folder should exist and if not it should have been created by the prog initalization 
-               string strBinFile = mystring + "\\SponCom2_File.dtt";
+               string strFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+               strFolder = strFolder + "\\SponCom2\\IOData";//folder should exist and if not it should have been created by the prog initalization 
+               string strBinFile = strFolder + "\\SponCom2_File.dtt";
 
                if (System.IO.File.Exists(strBinFile))
                {
@@ -116,9 +116,9 @@ namespace SponCom2
                    using (System.IO.Stream stream = new FileStream(strBinFile, FileMode.Open, FileAccess.Read))
                    {
                        BinaryFormatter bf = new BinaryFormatter();
-                       frmSponCom2.FileHeaderCoalBedStruct myObj = new frmSponCom2.FileHeaderCoalBedStruct();
-                       myObj = (frmSponCom2.FileHeaderCoalBedStruct)bf.Deserialize(stream);
-                       string strTarget = myObj.FileAndDir;
+                       frmSponCom2.FileHeaderCoalBedStruct stHeader = new frmSponCom2.FileHeaderCoalBedStruct();
+                       stHeader = (frmSponCom2.FileHeaderCoalBedStruct)bf.Deserialize(stream);
+                       string strTarget = stHeader.FileAndDir;
                        stream.Close();
                        return strTarget;
                    }
@@ -194,9 +194,9 @@ namespace SponCom2
        {
            try
            {
-               string mystring = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-               mystring = mystring + "\\SponCom2\\IOData\\";//folder should exist and if not it should have been created by the prog initalization 
-               string strFullPath = mystring + strFileName;
+               string strFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+               strFolder = strFolder + "\\SponCom2\\IOData\\";//folder should exist and if not it should have been created by the prog initalization 
+               string strFullPath = strFolder + strFileName;
                FileStream fsFile = new FileStream(strFullPath, FileMode.Create, FileAccess.Write, FileShare.None);
                StreamWriter swrFile = new StreamWriter(fsFile);
 

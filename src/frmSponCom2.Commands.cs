@@ -417,17 +417,17 @@ namespace SponCom2
                     }
 
                     BinaryFormatter bfFile = new BinaryFormatter();
-                    FileHeaderCoalBedStruct timpfstruct = new FileHeaderCoalBedStruct();
+                    FileHeaderCoalBedStruct stHeader = new FileHeaderCoalBedStruct();
                     using (Stream sFile = new FileStream(strFile, FileMode.Open, FileAccess.Read))
                     {
-                        timpfstruct = (FileHeaderCoalBedStruct)bfFile.Deserialize(sFile);
+                        stHeader = (FileHeaderCoalBedStruct)bfFile.Deserialize(sFile);
                         // article says deserialize() throws an exception but no example available, so try/catch worked.
                         sFile.Close();
                     }
-                    sciInfo.Items = timpfstruct.arlHeader;
-                    string strThis = timpfstruct.FileAndDir;
-                    txtCoalbedName.Text = timpfstruct.CoalBed;
-                    sciInfo.SeamName = timpfstruct.CoalBed;
+                    sciInfo.Items = stHeader.arlHeader;
+                    string strThis = stHeader.FileAndDir;
+                    txtCoalbedName.Text = stHeader.CoalBed;
+                    sciInfo.SeamName = stHeader.CoalBed;
                     if (sciInfo.Items != null && sciInfo.Items.Count > 0)
                     {
                         string strTemp = "";

@@ -152,244 +152,244 @@ namespace SponCom2
         /// </summary>
         private short CoalPropertyEntries()
         {
-            short blnReturn = 0;
+            short shtEntries = 0;
             if (this.txtCoalbedName.Text != "")
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cboFriability.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkAnalysis.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkMoistureInAnalysis.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             // A single & evaluates both operands. Here that only matters for clarity, because
             // neither side has side effects.
             if (numCoalPropProxMoisture.Value > 0 & numCoalPropProxMoisture.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropProxFixedCarbon.Value > 0 & numCoalPropProxFixedCarbon.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropProxVolitile.Value > 0 & numCoalPropProxVolitile.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (lblCoalPropUltAsh.Text != "0.0" & lblCoalPropUltAsh.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropUltHydrogen.Value > 0 & numCoalPropUltHydrogen.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropUltNitrogen.Value > 0 & numCoalPropUltNitrogen.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropUltOxygen.Value > 0 & numCoalPropUltOxygen.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (lblMoistureVal.Text != "0.0" & lblMoistureVal.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropUltCarbon.Value > 0 & numCoalPropUltCarbon.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropUltSulfur.Value > 0 & numCoalPropUltSulfur.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropProxAsh.Value > 0 & numCoalPropProxAsh.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropBtu.Value > 2000 & numCoalPropBtu.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numCoalPropPyriticSulfur.Value > 0 & numCoalPropPyriticSulfur.Enabled)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkCoalbedox.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkCoalbedres.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
-            return blnReturn;
+            return shtEntries;
         }
 
         private short GeologicalPropertyEntries()
         {
-            short blnReturn = 0;
+            short shtEntries = 0;
             if (cboGeoPropOverburden.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDistanceMineftRoof.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDistanceMineftRoof.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDistanceMineftfloor.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDistanceMineftfloor.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDistanceftPyriteRoof.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDistanceftPyriteRoof.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDistanceftPyriteFloor.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDistanceftPyriteFloor.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDensityFaceCleatsft.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDensityFaceCleatsft.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropDensityButtCleatsft.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropDensityButtCleatsft.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropBurnZones.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropSignificateFaults.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGeoPropSeamPerGeoSource.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropCoalGeoSourseDeg.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropCoalGeoSeamaffected.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropSeamThickMax.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropSeamThickMin.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropSeamThickAvg.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropSeamGradMax.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numGeoPropSeamGradMin.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
 
             if (cbJoints.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cbDykes.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cbChannelDeposits.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cbClayVeins.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
-            return blnReturn;
+            return shtEntries;
         }
 
         private short MiningConditionsEntries()
         {
-            short blnReturn = 0;
+            short shtEntries = 0;
             if (cboMCFloorHeave.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cboMCRibSloughage.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMCDFahren.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkGobs.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkEntries.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkPillars.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkOther.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
 
             if (chkEventsTransport.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (chkEventsSilos.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
-            return blnReturn;
+            return shtEntries;
         }
 
         /// <summary>
@@ -398,53 +398,53 @@ namespace SponCom2
         /// </summary>
         private short MiningMethodsEntries()
         {
-            short blnReturn = 0;
+            short shtEntries = 0;
             if (rbRoomPillar.Checked)
             {
                 return 1;
             }
             if (rbLongwall.Checked)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (cboMPGaterroadDesign.SelectedIndex > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPgob.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPHeadgate.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPTailgate.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPThickBoth.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPAdvance.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPProdRate.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPLengthPanel.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
             if (numMPWidthPanel.Value > 0)
             {
-                blnReturn++;
+                shtEntries++;
             }
 
-            return blnReturn;
+            return shtEntries;
         }
 
         /// <summary>
@@ -708,9 +708,9 @@ namespace SponCom2
                 this.lblHeaderVal.Text = "3";
                 this.lbMiningCondVal.Text = "4";
                 this.lbMiningMethodsVal.Text = "10";
-                string strStuff = ReturnDataIODirectory();
-                string strGoodResults = strStuff + @"\SponCom2GoodResults.html";
-                string strResults = strStuff + @"\SponCom2Results.html";
+                string strFolder = ReturnDataIODirectory();
+                string strGoodResults = strFolder + @"\SponCom2GoodResults.html";
+                string strResults = strFolder + @"\SponCom2Results.html";
                 // The sample is copied over SponCom2Results.html, so any previously generated
                 // results file there is lost.
                 File.Copy(strGoodResults, strResults, true);

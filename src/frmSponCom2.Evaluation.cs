@@ -14,7 +14,7 @@ namespace SponCom2
             decimal dblFC = numCoalPropProxFixedCarbon.Value;
             decimal dblAsh = Convert.ToDecimal(lblCoalPropUltAsh.Text);
             decimal dblH2o = numCoalPropProxMoisture.Value;
-            decimal dblVM = numCoalPropPyriticSulfur.Value;
+            decimal dblPyriticSulfur = numCoalPropPyriticSulfur.Value;
             decimal dblBTU = numCoalPropBtu.Value;
 
             //If chkAnalysis isnt checked, remove the analysis from the process.
@@ -23,37 +23,37 @@ namespace SponCom2
                 dblFC = 0.0M;
                 dblAsh = 0.0M;
                 dblH2o = 0.0M;
-                dblVM = 0.0M;
+                dblPyriticSulfur = 0.0M;
                 dblBTU = 0.0M;
             }
 
             decimal dblFCRank = 0.0M;
             decimal dblBTURank = 0.0M;
             // The zero test runs on the denominator scaled by 100, so it is true exactly when 100
-            // - (moisture + 1.08*ash + 0.55*dblVM) is zero, and then a tiny divisor of 0.0001
+            // - (moisture + 1.08*ash + 0.55*dblPyriticSulfur) is zero, and then a tiny divisor of 0.0001
             // stands in to avoid DivideByZeroException.
-            decimal dblDiv1 = (100.0M - (dblH2o + (1.08M * dblAsh) + (.55M * dblVM))) * 100.0M;
+            decimal dblDiv1 = (100.0M - (dblH2o + (1.08M * dblAsh) + (.55M * dblPyriticSulfur))) * 100.0M;
             if (dblDiv1 == 0.0M)
             {
-                dblFCRank = (dblFC - (.15M * dblVM)) / .0001M;
+                dblFCRank = (dblFC - (.15M * dblPyriticSulfur)) / .0001M;
             }
             else
             {
-                // Division happens before the * 100. For example, FC=70, dblVM=2, moisture=5,
+                // Division happens before the * 100. For example, FC=70, dblPyriticSulfur=2, moisture=5,
                 // ash=10 gives 69.7 / 83.1 * 100 ≈ 83.87.
-                dblFCRank = (dblFC - (.15M * dblVM)) / (100.0M - (dblH2o + (1.08M * dblAsh) + (.55M * dblVM))) * 100.0M;
+                dblFCRank = (dblFC - (.15M * dblPyriticSulfur)) / (100.0M - (dblH2o + (1.08M * dblAsh) + (.55M * dblPyriticSulfur))) * 100.0M;
             }
             // Same guard as above, with moisture left out of the denominator.
-            decimal dblDiv2 = (100.0M - ((1.08M * dblAsh) + (.55M * dblVM))) * 100.0M;
+            decimal dblDiv2 = (100.0M - ((1.08M * dblAsh) + (.55M * dblPyriticSulfur))) * 100.0M;
             if (dblDiv2 == 0.0M)
             {
-                dblBTURank = (dblBTU - (50.0M * dblVM)) / .0001M;
+                dblBTURank = (dblBTU - (50.0M * dblPyriticSulfur)) / .0001M;
             }
             else
             {
-                // For example, BTU=12000, dblVM=2, ash=10 gives (12000 - 100) / (100 - 11.9) * 100
+                // For example, BTU=12000, dblPyriticSulfur=2, ash=10 gives (12000 - 100) / (100 - 11.9) * 100
                 // ≈ 13507.4.
-                dblBTURank = (dblBTU - (50.0M * dblVM)) / (100.0M - ((1.08M * dblAsh) + (.55M * dblVM))) * 100.0M;
+                dblBTURank = (dblBTU - (50.0M * dblPyriticSulfur)) / (100.0M - ((1.08M * dblAsh) + (.55M * dblPyriticSulfur))) * 100.0M;
             }
 
             // With ash and fixed carbon both under 1 (always so when chkAnalysis is unchecked),
@@ -201,7 +201,7 @@ namespace SponCom2
         /// </summary>
         private decimal DetermineSHT()
         {
-            decimal arturnVal = 0.0M;
+            decimal decSht = 0.0M;
             decimal Ultoxy = numCoalPropUltOxygen.Value;
             decimal Procash = numCoalPropProxAsh.Value;
             decimal UltNCNoMoist = 0.0M;
@@ -236,9 +236,9 @@ namespace SponCom2
                 decimal OxyMAF = ((UltNCNoMoist - (0.8888888888888888888888888889M * sciInfo.Moisture)) / (100.0M - (sciInfo.Moisture + Procash))) * 100.0M;
                 // For example, oxygen 8, moisture 5, ash 10 and the box unchecked give OxyMAF = (8
                 // - 4.444) / 85 * 100 ≈ 4.18, so SHT ≈ 139.74 - 27.47 ≈ 112.27.
-                arturnVal = 139.74M - (6.57M * OxyMAF);
-                sciInfo.Sht = arturnVal;
-                return arturnVal;
+                decSht = 139.74M - (6.57M * OxyMAF);
+                sciInfo.Sht = decSht;
+                return decSht;
             }
         }
 

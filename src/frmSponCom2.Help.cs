@@ -654,12 +654,12 @@ namespace SponCom2
 			// shell's default handler.
 			if (HelpAlreadyUP() == false)
 			{
-				string strHtmlDir = Application.StartupPath;
-				strHtmlDir += "\\SponCom 2.0 Help.chm";
+				string strHelpPath = Application.StartupPath;
+				strHelpPath += "\\SponCom 2.0 Help.chm";
 
-				if (File.Exists(strHtmlDir))
+				if (File.Exists(strHelpPath))
 				{
-					System.Diagnostics.Process.Start(strHtmlDir);
+					System.Diagnostics.Process.Start(strHelpPath);
 					return;
 				}
 				else

@@ -66,12 +66,12 @@ namespace SponCom2
         /// </summary>
         public string ReturnDocumentsDirectory()
         {
-            string returnDirectoryForManyCases = g_strLastDirectory;
-            if (returnDirectoryForManyCases == "" || returnDirectoryForManyCases == null)
+            string strDirectory = g_strLastDirectory;
+            if (strDirectory == "" || strDirectory == null)
             {
-                returnDirectoryForManyCases = ReturnDataDirectory();
+                strDirectory = ReturnDataDirectory();
             }
-            return returnDirectoryForManyCases;
+            return strDirectory;
         }
         #endregion
 
