@@ -28,15 +28,15 @@ namespace SponCom2
 			}
 			// As in AmbCoalTemp, Sht of 70 or below is HIGH. Sht of 100 falls in MEDIUM and 100.01
 			// falls in LOW.
-			if (sciInfo.Sht <= (decimal)70 & sciInfo.CoalClass == "Bituminous")
+			if (sciInfo.Sht <= 70M & sciInfo.CoalClass == "Bituminous")
 			{
 				strTemp = "HIGH";
 			}
-			else if (sciInfo.Sht > (decimal)100 & sciInfo.CoalClass == "Bituminous")
+			else if (sciInfo.Sht > 100M & sciInfo.CoalClass == "Bituminous")
 			{
 				strTemp = "LOW";
 			}
-			else if (sciInfo.Sht > (decimal)70 & sciInfo.Sht <= (decimal)100 & sciInfo.CoalClass == "Bituminous")
+			else if (sciInfo.Sht > 70M & sciInfo.Sht <= 100M & sciInfo.CoalClass == "Bituminous")
 			{
 				strTemp = "MEDIUM";
 			}
@@ -56,12 +56,12 @@ namespace SponCom2
 				// 0.5555... is 5/9, so the temperature difference is scaled by 5/9 before it is
 				// subtracted. Example: Sht 90 and AmbientTemp 91 give 90 - (36 * 5/9) = 90 - 20 =
 				// 70, which rates HIGH.
-				decimal decThisVal = sciInfo.Sht - ((sciInfo.AmbientTemp - Convert.ToDecimal((decimal)55)) * 0.5555555555555555555555555556m);
-				if (decThisVal <= (decimal)70)
+				decimal decThisVal = sciInfo.Sht - ((sciInfo.AmbientTemp - 55M) * 0.5555555555555555555555555556m);
+				if (decThisVal <= 70M)
 				{
 					strTemp = "HIGH";
 				}
-				else if (decThisVal <= (decimal)100)
+				else if (decThisVal <= 100M)
 				{
 					strTemp = "MEDIUM";
 				}
@@ -75,15 +75,15 @@ namespace SponCom2
 		public bool MoistureEffect(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Moisture > (decimal)5)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Moisture > 5M)
 			{
 				blnReturnVal = true;
 			}
-			else if (sciInfo.Reactivity == "MEDIUM" & sciInfo.Moisture > (decimal)7.5)
+			else if (sciInfo.Reactivity == "MEDIUM" & sciInfo.Moisture > 7.5M)
 			{
 				blnReturnVal = true;
 			}
-			else if (sciInfo.Reactivity == "LOW" & sciInfo.Moisture > (decimal)10)
+			else if (sciInfo.Reactivity == "LOW" & sciInfo.Moisture > 10M)
 			{
 				blnReturnVal = true;
 			}
@@ -96,10 +96,10 @@ namespace SponCom2
 			// which passes the HIGH and MEDIUM threshold of 5 but not the LOW threshold of 7.5.
 			// BlnpyriteY divides by 0.5333333 instead, so a value right at a threshold can pass
 			// one method and fail the other.
-			decimal decPyriteEffect = sciInfo.PyriticSulfur / (decimal)0.533333;
+			decimal decPyriteEffect = sciInfo.PyriticSulfur / 0.533333M;
 			// C# gives & higher precedence than |, so this reads as three (reactivity & threshold)
 			// pairs joined by OR.
-			if (sciInfo.Reactivity == "HIGH" & decPyriteEffect > (decimal)5 | sciInfo.Reactivity == "MEDIUM" & decPyriteEffect > (decimal)5 | sciInfo.Reactivity == "LOW" & decPyriteEffect > (decimal)7.5)
+			if (sciInfo.Reactivity == "HIGH" & decPyriteEffect > 5M | sciInfo.Reactivity == "MEDIUM" & decPyriteEffect > 5M | sciInfo.Reactivity == "LOW" & decPyriteEffect > 7.5M)
 			{
 				blnReturnVal = true;
 			}
@@ -108,7 +108,7 @@ namespace SponCom2
 		public bool FriabilityEffect(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Friability > (decimal)40 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Friability > (decimal)50 | sciInfo.Reactivity == "LOW" & sciInfo.Friability > (decimal)75)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Friability > 40M | sciInfo.Reactivity == "MEDIUM" & sciInfo.Friability > 50M | sciInfo.Reactivity == "LOW" & sciInfo.Friability > 75M)
 			{
 				blnReturnVal = true;
 			}
@@ -201,9 +201,9 @@ namespace SponCom2
 			{
 				if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
 				{
-					if (sciInfo.ButtCleatDensity > (decimal)4 | sciInfo.FaceCleatDensity > (decimal)1 | sciInfo.Reactivity == "MEDIUM")
+					if (sciInfo.ButtCleatDensity > 4M | sciInfo.FaceCleatDensity > 1M | sciInfo.Reactivity == "MEDIUM")
 					{
-						if ((sciInfo.Reactivity == "HIGH") | (sciInfo.ButtCleatDensity > (decimal)6) | (sciInfo.FaceCleatDensity > (decimal)2))
+						if ((sciInfo.Reactivity == "HIGH") | (sciInfo.ButtCleatDensity > 6M) | (sciInfo.FaceCleatDensity > 2M))
 						{
 							blnReturnVal = true;
 						}
@@ -219,7 +219,7 @@ namespace SponCom2
 			{
 				if (sciInfo.GeoTemp > 0)
 				{
-					if (sciInfo.Reactivity == "HIGH" & sciInfo.GeoTemp > (decimal)10 | sciInfo.Reactivity == "MEDIUM" & sciInfo.GeoTemp > (decimal)15 | sciInfo.Reactivity == "LOW" & sciInfo.GeoTemp > (decimal)25)
+					if (sciInfo.Reactivity == "HIGH" & sciInfo.GeoTemp > 10M | sciInfo.Reactivity == "MEDIUM" & sciInfo.GeoTemp > 15M | sciInfo.Reactivity == "LOW" & sciInfo.GeoTemp > 25M)
 					{
 						blnReturnVal = true;
 					}
@@ -241,7 +241,7 @@ namespace SponCom2
 					// By precedence, MEDIUM passes with no percentage condition, HIGH needs
 					// GeoPercent > 0 (already assured by the outer check), and LOW needs a value
 					// above 10.
-					if (sciInfo.Reactivity == "LOW" & sciInfo.GeoPercent > (decimal)10 | sciInfo.Reactivity == "MEDIUM" | sciInfo.Reactivity == "HIGH" & sciInfo.GeoPercent > 0)
+					if (sciInfo.Reactivity == "LOW" & sciInfo.GeoPercent > 10M | sciInfo.Reactivity == "MEDIUM" | sciInfo.Reactivity == "HIGH" & sciInfo.GeoPercent > 0)
 					{
 						blnReturnVal = true;
 					}
@@ -255,7 +255,7 @@ namespace SponCom2
 			// Needs pyrite and a rider seam in the floor, heave above 30, and pyrite closer than
 			// twice the mined height. The distance terms appear twice, and repeating them changes
 			// nothing.
-			if (sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > (decimal)0)
+			if (sciInfo.PyriteInFloorDist > 0M & sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > 0M)
 			{
 				blnReturnVal = true;
 			}
@@ -268,9 +268,9 @@ namespace SponCom2
 		public bool PyriteVeinsFloor2(SponComInfo sciInfo, bool blnFloorHeaveP)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteFloor == true)
+			if (sciInfo.PyriteInFloorDist > 0M & sciInfo.PyriteFloor == true)
 			{
-				if (blnFloorHeaveP == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > (decimal)0)
+				if (blnFloorHeaveP == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.FloorRider == true & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInFloorDist > 0M)
 				{
 					blnReturnVal = true;
 				}
@@ -287,12 +287,12 @@ namespace SponCom2
 			bool blnReturnVal = false;
 			if (sciInfo.RoofRider && sciInfo.UseLongwall)
 			{
-				if (sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == true & sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > (decimal)0)
+				if (sciInfo.RiderRoofDist > 0M & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == true & sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > 0M)
 				{
 					blnReturnVal = true;
 				}
 			}
-			else if (sciInfo.RoofRider && !sciInfo.UseLongwall && sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == false & sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > (decimal)0)
+			else if (sciInfo.RoofRider && !sciInfo.UseLongwall && sciInfo.RiderRoofDist > 0M & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteRoof & sciInfo.UseLongwall == false & sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined & sciInfo.PyriteInRoofDist > 0M)
 			{
 				blnReturnVal = true;
 			}
@@ -307,12 +307,12 @@ namespace SponCom2
 			bool blnReturnVal = false;
 			if (sciInfo.PyriteRoof && sciInfo.UseLongwall)
 			{
-				if (sciInfo.PyriteInRoofDist > (decimal)0 && sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined)
+				if (sciInfo.PyriteInRoofDist > 0M && sciInfo.PyriteInRoofDist < 5 * sciInfo.AvgSeamMined)
 				{
 					blnReturnVal = true;
 				}
 			}
-			else if (sciInfo.PyriteRoof && !sciInfo.UseLongwall && sciInfo.PyriteInRoofDist > (decimal)0 && sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined)
+			else if (sciInfo.PyriteRoof && !sciInfo.UseLongwall && sciInfo.PyriteInRoofDist > 0M && sciInfo.PyriteInRoofDist < 2 * sciInfo.AvgSeamMined)
 			{
 				blnReturnVal = true;
 			}
@@ -326,7 +326,7 @@ namespace SponCom2
 		public bool SeamThickness1(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.SeamAverage > (decimal)6 && sciInfo.SeamAverage > (decimal)0)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.SeamAverage > 6M && sciInfo.SeamAverage > 0M)
 			{
 				blnReturnVal = true;
 			}
@@ -335,7 +335,7 @@ namespace SponCom2
 		public bool SeamThickness3(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > (decimal)10 & sciInfo.SeamAverage > (decimal)0)
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > 10M & sciInfo.SeamAverage > 0M)
 			{
 				blnReturnVal = true;
 			}
@@ -344,7 +344,7 @@ namespace SponCom2
 		public bool SeamThickness2(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > (decimal)6 & sciInfo.SeamAverage > (decimal)0 & sciInfo.Friability > (decimal)50)
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.SeamAverage > 6M & sciInfo.SeamAverage > 0M & sciInfo.Friability > 50M)
 			{
 				blnReturnVal = true;
 			}
@@ -353,7 +353,7 @@ namespace SponCom2
 		public bool SeamGradient(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.GradientAvg > (decimal)10 & sciInfo.Reactivity == "MEDIUM" | sciInfo.GradientAvg > (decimal)5 & sciInfo.Reactivity == "HIGH")
+			if (sciInfo.GradientAvg > 10M & sciInfo.Reactivity == "MEDIUM" | sciInfo.GradientAvg > 5M & sciInfo.Reactivity == "HIGH")
 			{
 				blnReturnVal = true;
 			}
@@ -362,7 +362,7 @@ namespace SponCom2
 		public bool FloorHeave1(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.FloorHeave > (decimal)30)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.FloorHeave > 30M)
 			{
 				blnReturnVal = true;
 			}
@@ -371,7 +371,7 @@ namespace SponCom2
 		public bool FloorHeave2(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.FloorHeave > (decimal)30)
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.FloorHeave > 30M)
 			{
 				blnReturnVal = true;
 			}
@@ -412,7 +412,7 @@ namespace SponCom2
 		public bool RibSloughage1(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.RibSloughage > (decimal)30)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.RibSloughage > 30M)
 			{
 				blnReturnVal = true;
 			}
@@ -421,7 +421,7 @@ namespace SponCom2
 		public bool RibSloughage2(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.RibSloughage > (decimal)30)
+			if (sciInfo.Reactivity == "MEDIUM" & sciInfo.RibSloughage > 30M)
 			{
 				blnReturnVal = true;
 			}
@@ -447,22 +447,22 @@ namespace SponCom2
 		public bool RateOfAdvanceRetreat(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.LWRate > (decimal)0 && sciInfo.UseLongwall)
+			if (sciInfo.LWRate > 0M && sciInfo.UseLongwall)
 			{
-				if ((sciInfo.Reactivity == "HIGH" & sciInfo.LWRate < 30 & sciInfo.LWRate > (decimal)0) | (sciInfo.Reactivity == "MEDIUM" & sciInfo.LWRate < 15 & sciInfo.LWRate > (decimal)0))
+				if ((sciInfo.Reactivity == "HIGH" & sciInfo.LWRate < 30 & sciInfo.LWRate > 0M) | (sciInfo.Reactivity == "MEDIUM" & sciInfo.LWRate < 15 & sciInfo.LWRate > 0M))
 				{
 					blnReturnVal = true;
 				}
 			}
-			else if (sciInfo.LWProdRate > (decimal)0 && sciInfo.LWLength > (decimal)0 && sciInfo.AvgSeamMined > (decimal)0)
+			else if (sciInfo.LWProdRate > 0M && sciInfo.LWLength > 0M && sciInfo.AvgSeamMined > 0M)
 			{
 				// Converts production to an advance rate. Example: LWProdRate 1000, LWLength 1000
 				// and AvgSeamMined 6 give 1000 * 36.84 / 6000 = 6.14, which is below 15 and flags
 				// both HIGH and MEDIUM. Without a length and a height no rate can be estimated.
-				decimal decThisVal = sciInfo.LWProdRate * (decimal)36.84 / (sciInfo.LWLength * sciInfo.AvgSeamMined);
+				decimal decThisVal = sciInfo.LWProdRate * 36.84M / (sciInfo.LWLength * sciInfo.AvgSeamMined);
 				if (sciInfo.UseLongwall)
 				{
-					if ((sciInfo.Reactivity == "HIGH" & decThisVal < 30) | (sciInfo.Reactivity == "MEDIUM" & decThisVal < (decimal)15))
+					if ((sciInfo.Reactivity == "HIGH" & decThisVal < 30) | (sciInfo.Reactivity == "MEDIUM" & decThisVal < 15M))
 					{
 						blnReturnVal = true;
 					}
@@ -477,7 +477,7 @@ namespace SponCom2
 			{
 				if (sciInfo.UseLongwall)
 				{
-					if (sciInfo.LWWidth > (decimal)750 | sciInfo.LWLength > (decimal)7500)
+					if (sciInfo.LWWidth > 750M | sciInfo.LWLength > 7500M)
 					{
 						blnReturnVal = true;
 					}
@@ -492,11 +492,11 @@ namespace SponCom2
 		public bool FaceVentVelocity(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.HeadVelocity > (decimal)0 & sciInfo.TailVelocity > (decimal)0)
+			if (sciInfo.HeadVelocity > 0M & sciInfo.TailVelocity > 0M)
 			{
 				if (sciInfo.Reactivity == "HIGH" | sciInfo.Reactivity == "MEDIUM")
 				{
-					if (sciInfo.HeadVelocity - sciInfo.TailVelocity > (decimal)2000)
+					if (sciInfo.HeadVelocity - sciInfo.TailVelocity > 2000M)
 					{
 						blnReturnVal = true;
 					}
@@ -507,12 +507,12 @@ namespace SponCom2
 		public bool CavingCharac(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.CavingHeight > (decimal)0)
+			if (sciInfo.CavingHeight > 0M)
 			{
 				// The caving-height limit is a multiple of the mined height: 5x for HIGH and 7.5x
 				// for MEDIUM. Example: with AvgSeamMined 6, HIGH needs more than 30 and MEDIUM
 				// needs more than 45.
-				if (sciInfo.Reactivity == "HIGH" & sciInfo.CavingHeight > 5 * sciInfo.AvgSeamMined | sciInfo.Reactivity == "MEDIUM" & sciInfo.CavingHeight > (decimal)7.5 * sciInfo.AvgSeamMined)
+				if (sciInfo.Reactivity == "HIGH" & sciInfo.CavingHeight > 5 * sciInfo.AvgSeamMined | sciInfo.Reactivity == "MEDIUM" & sciInfo.CavingHeight > 7.5M * sciInfo.AvgSeamMined)
 				{
 					blnReturnVal = true;
 				}
@@ -542,8 +542,8 @@ namespace SponCom2
 		public bool RecoveryRatio(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			decimal decAvgSeam = (decimal)0;
-			if (sciInfo.SeamAverage > (decimal)0)
+			decimal decAvgSeam = 0M;
+			if (sciInfo.SeamAverage > 0M)
 			{
 				decAvgSeam = sciInfo.SeamAverage;
 			}
@@ -551,12 +551,12 @@ namespace SponCom2
 			{
 				decAvgSeam = sciInfo.SeamMax;
 			}
-			if (sciInfo.SeamAverage > (decimal)0 || sciInfo.SeamMax > (decimal)0)
+			if (sciInfo.SeamAverage > 0M || sciInfo.SeamMax > 0M)
 			{
 				// Example: 5.7 mined out of a 6.0 seam gives 0.95, which flags HIGH but not MEDIUM
 				// because MEDIUM needs 0.8 or lower.
 				decimal decThisVal = sciInfo.AvgSeamMined / decAvgSeam;
-				if (sciInfo.Reactivity == "HIGH" & decThisVal <= (decimal)0.95 | sciInfo.Reactivity == "MEDIUM" & decThisVal <= (decimal)0.8)
+				if (sciInfo.Reactivity == "HIGH" & decThisVal <= 0.95M | sciInfo.Reactivity == "MEDIUM" & decThisVal <= 0.8M)
 				{
 					blnReturnVal = true;
 				}
@@ -577,7 +577,7 @@ namespace SponCom2
 		public bool GeologyPyriteDeposits1(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
+			if (sciInfo.PyriteFloor & sciInfo.FloorHeave > 30 & sciInfo.PyriteInFloorDist > 0M & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
 			{
 				blnReturnVal = true;
 			}
@@ -587,7 +587,7 @@ namespace SponCom2
 		public bool GeologyPyriteDeposits2(SponComInfo sciInfo, bool blnfloorheaveP)
 		{
 			bool blnReturnVal = false;
-			if (blnfloorheaveP && sciInfo.PyriteFloor && sciInfo.PyriteInFloorDist > (decimal)0 & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
+			if (blnfloorheaveP && sciInfo.PyriteFloor && sciInfo.PyriteInFloorDist > 0M & sciInfo.PyriteInFloorDist < 2 * sciInfo.AvgSeamMined)
 			{
 				blnReturnVal = true;
 			}
@@ -598,14 +598,14 @@ namespace SponCom2
 			bool blnReturnVal = false;
 			if (sciInfo.RoofRider && sciInfo.UseLongwall)
 			{
-				if (sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined)
+				if (sciInfo.RiderRoofDist > 0M & sciInfo.RiderRoofDist < 5 * sciInfo.AvgSeamMined)
 				{
 					blnReturnVal = true;
 				}
 			}
 			else if (sciInfo.RoofRider)
 			{
-				if (sciInfo.UseLongwall == false && sciInfo.RiderRoofDist > (decimal)0 & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined)
+				if (sciInfo.UseLongwall == false && sciInfo.RiderRoofDist > 0M & sciInfo.RiderRoofDist < 2 * sciInfo.AvgSeamMined)
 				{
 					blnReturnVal = true;
 				}
@@ -617,7 +617,7 @@ namespace SponCom2
 			bool blnReturnVal = false;
 			// Uses >= 30 for heave, while the other floor checks use > 30. A heave of exactly 30
 			// passes this check but fails those.
-			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > (decimal)0 & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined && sciInfo.FloorHeave >= (decimal)30)
+			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > 0M & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined && sciInfo.FloorHeave >= 30M)
 			{
 				blnReturnVal = true;
 			}
@@ -626,7 +626,7 @@ namespace SponCom2
 		public bool GeologyRiderSeamFloor2(SponComInfo sciInfo, bool blnfloorheaveP)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > (decimal)0 & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined)
+			if (sciInfo.FloorRider && sciInfo.RiderFloorDist > 0M & sciInfo.RiderFloorDist < 2 * sciInfo.AvgSeamMined)
 			{
 				if (blnfloorheaveP)
 				{
@@ -662,7 +662,7 @@ namespace SponCom2
 		public bool GeologyClayVeins(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Clay > (decimal)30 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Clay > (decimal)49)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Clay > 30M | sciInfo.Reactivity == "MEDIUM" & sciInfo.Clay > 49M)
 			{
 				blnReturnVal = true;
 			}
@@ -671,7 +671,7 @@ namespace SponCom2
 		public bool GeologyDykes(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Dykes > (decimal)30 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Dykes > (decimal)49)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Dykes > 30M | sciInfo.Reactivity == "MEDIUM" & sciInfo.Dykes > 49M)
 			{
 				blnReturnVal = true;
 			}
@@ -680,7 +680,7 @@ namespace SponCom2
 		public bool GeologyChannelDeposits(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Channels > (decimal)20 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Channels > (decimal)40)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Channels > 20M | sciInfo.Reactivity == "MEDIUM" & sciInfo.Channels > 40M)
 			{
 				blnReturnVal = true;
 			}
@@ -689,7 +689,7 @@ namespace SponCom2
 		public bool GeologyJoints(SponComInfo sciInfo)
 		{
 			bool blnReturnVal = false;
-			if (sciInfo.Reactivity == "HIGH" & sciInfo.Joints > (decimal)20 | sciInfo.Reactivity == "MEDIUM" & sciInfo.Joints > (decimal)40)
+			if (sciInfo.Reactivity == "HIGH" & sciInfo.Joints > 20M | sciInfo.Reactivity == "MEDIUM" & sciInfo.Joints > 40M)
 			{
 				blnReturnVal = true;
 			}
@@ -779,15 +779,15 @@ namespace SponCom2
 			string strThisRating = "";
 			// The bands end at the MoistureEffect thresholds 7.5 and 10. A value of 5 or below
 			// gets an empty rating, yet the row is still added.
-			if (sciInfo.Moisture > (decimal)5 & sciInfo.Moisture <= (decimal)7.5)
+			if (sciInfo.Moisture > 5M & sciInfo.Moisture <= 7.5M)
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (sciInfo.Moisture > (decimal)7.5 & sciInfo.Moisture <= (decimal)10)
+			else if (sciInfo.Moisture > 7.5M & sciInfo.Moisture <= 10M)
 			{
 				strThisRating = "HIGH";
 			}
-			else if (sciInfo.Moisture > (decimal)10)
+			else if (sciInfo.Moisture > 10M)
 			{
 				strThisRating = "VERY HIGH";
 			}
@@ -798,17 +798,17 @@ namespace SponCom2
 		{
 			// When none of the conditions below is met, the row is still added with an empty
 			// rating.
-			decimal decPyriteEffect = sciInfo.PyriticSulfur / (decimal)0.5333333;
+			decimal decPyriteEffect = sciInfo.PyriticSulfur / 0.5333333M;
 			string strThisRating = "";
-			if (decPyriteEffect > (decimal)5 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			if (decPyriteEffect > 5M & sciInfo.Reactivity.ToLower().Trim() == "high")
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (decPyriteEffect > (decimal)5 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			else if (decPyriteEffect > 5M & sciInfo.Reactivity.ToLower().Trim() == "medium")
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (decPyriteEffect > (decimal)7.5 & sciInfo.Reactivity.ToLower().Trim() == "low")
+			else if (decPyriteEffect > 7.5M & sciInfo.Reactivity.ToLower().Trim() == "low")
 			{
 				strThisRating = "MODERATE";
 			}
@@ -818,15 +818,15 @@ namespace SponCom2
 		public void BlnfriabilityY(SponComInfo sciInfo)
 		{
 			string strThisRating = "";
-			if (sciInfo.Friability > (decimal)40 & sciInfo.Reactivity.ToLower().Trim() == "high")
+			if (sciInfo.Friability > 40M & sciInfo.Reactivity.ToLower().Trim() == "high")
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (sciInfo.Friability > (decimal)50 & sciInfo.Reactivity.ToLower().Trim() == "medium")
+			else if (sciInfo.Friability > 50M & sciInfo.Reactivity.ToLower().Trim() == "medium")
 			{
 				strThisRating = "MODERATE";
 			}
-			else if (sciInfo.Friability > (decimal)75 & sciInfo.Reactivity.ToLower().Trim() == "low")
+			else if (sciInfo.Friability > 75M & sciInfo.Reactivity.ToLower().Trim() == "low")
 			{
 				strThisRating = "MODERATE";
 			}

@@ -377,19 +377,19 @@ namespace SponCom2
             this.CBOIndexChangedCommon(cboGeoPropOverburden);
         }
 
-        private void CBOIndexChangedCommon(Object cbxThis)
+        private void CBOIndexChangedCommon(ComboBox cbxThis)
         {
             if (g_blnNew == false && g_blnLoading == false)
             {
-                if (((ComboBox)cbxThis).Items[0].ToString().StartsWith("<", StringComparison.CurrentCulture) == true)
+                if (cbxThis.Items[0].ToString().StartsWith("<", StringComparison.CurrentCulture) == true)
                 {
                     // Mono raises SelectedIndexChanged again inside RemoveAt, before the item is gone.
                     g_blnLoading = true;
-                    ((ComboBox)cbxThis).Items.RemoveAt(0);
+                    cbxThis.Items.RemoveAt(0);
                     g_blnLoading = false;
-                    if (((ComboBox)cbxThis).SelectedIndex < 0)
+                    if (cbxThis.SelectedIndex < 0)
                     {
-                        ((ComboBox)cbxThis).SelectedIndex = 0;
+                        cbxThis.SelectedIndex = 0;
                     }
                 }
                 this.MarkChangesMade();

@@ -871,7 +871,7 @@ namespace SponCom2
         /// </summary>
         public void MakeCTLArray(Control ctlParent)
         {
-            Control ctlThis = ctlParent as Control;
+            Control ctlThis = ctlParent;
             if (ctlThis != null)
             {
                 int intNextIndex = FindNextIndex(g_ctlArray);

@@ -623,8 +623,7 @@ namespace SponCom2
         /// </summary>
         private int ReturnFriabilityValue(int intIndex)
         {
-            var intIndexReturn = ReturnCorrectCBOIndex(cboFriability);
-            intIndex = intIndexReturn;
+            intIndex = ReturnCorrectCBOIndex(cboFriability);
             switch (intIndex)
             {
                 case 0:
@@ -663,14 +662,14 @@ namespace SponCom2
             switch (strItemSelected.ToLower())
             {
                 case "low":
-                    return Convert.ToDecimal(17);
+                    return 17M;
                 case "moderate":
-                    return Convert.ToDecimal(51);
+                    return 51M;
                 case "high":
-                    return Convert.ToDecimal(84);
+                    return 84M;
             }
 
-            return Convert.ToDecimal(0);
+            return 0M;
         }
 
         /// <summary>
@@ -794,8 +793,7 @@ namespace SponCom2
         /// </summary>
         private int ReturnOverburdenHeight(int intIndex)
         {
-            var intIndexReturn = ReturnCorrectCBOIndex(cboGeoPropOverburden);
-            intIndex = intIndexReturn;
+            intIndex = ReturnCorrectCBOIndex(cboGeoPropOverburden);
             if (intIndex == 0 && cboGeoPropOverburden.Items[0].ToString().StartsWith("<", StringComparison.CurrentCulture))
             {
                 return -1;

@@ -455,10 +455,9 @@ namespace SponCom2
 					// gets the rounded figure, not the raw value.
 					lblMoistureVal.Text = ccCode.ShowDecimalRound(numCoalPropProxMoisture.Value, 2).ToString();
 					sciInfo.Moisture = Convert.ToDecimal(lblMoistureVal.Text);
-					decimal decTemp1 = Convert.ToDecimal(numCoalPropProxMoisture.Value);
 					// The guard stops a second subtraction when this handler fires again while the
 					// box is still checked.
-					if (decTemp1 > 0M && g_blnMoistureConversionMade == false)
+					if (numCoalPropProxMoisture.Value > 0M && g_blnMoistureConversionMade == false)
 					{
 						MoistureConvert(true);
 					}
@@ -487,12 +486,12 @@ namespace SponCom2
 			{
 				decimal decTempO;
 				decimal decTempH;
-				decimal decTemp1 = Convert.ToDecimal(numCoalPropProxMoisture.Value);
+				decimal decMoisture = numCoalPropProxMoisture.Value;
 				// Moisture is water, and by mass water is about 1/9 hydrogen and 8/9 oxygen, so
 				// this share is taken out of the ultimate H and O. For example, 9% moisture gives
 				// 1% hydrogen and 8% oxygen.
-				decTempO = (8M * decTemp1) / 9M;
-				decTempH = (1M * decTemp1) / 9M;
+				decTempO = (8M * decMoisture) / 9M;
+				decTempH = (1M * decMoisture) / 9M;
 
 				// A true argument subtracts the water's hydrogen and oxygen; false adds them back.
 				// The caller uses g_blnMoistureConversionMade so that each direction is applied

@@ -1350,7 +1350,7 @@ namespace SponCom2
         {
             MarkChangesMade();
             // Starts at 0.0 with one decimal place; the sum below replaces it.
-            decimal decValue = new decimal(0, 0, 0, false, 1);
+            decimal decValue = 0.0M;
             decimal decTempV = numCoalPropProxVolitile.Value;
             decimal decTempFC = numCoalPropProxFixedCarbon.Value;
             decimal decTempA = numCoalPropProxAsh.Value;
