@@ -126,7 +126,7 @@ namespace SponCom2
             this.ResetCbxIndices();
             g_blnNew = false;
             g_blnFileSaved = false;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < g_blnTabIntroShown.Length; i++)
                 g_blnTabIntroShown[i] = false;
 
         }
@@ -134,7 +134,7 @@ namespace SponCom2
         private void TurnOffIntros()
         {
             // done after import/open. coal bed info and header already present that is why.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < g_blnTabIntroShown.Length; i++)
                 g_blnTabIntroShown[i] = true;
         }
 
@@ -520,7 +520,7 @@ namespace SponCom2
                 }
 
                 Stream sFile = new FileStream(delDataFile, FileMode.Create);
-                FileHeaderCoalBedStruct stFile = new FileHeaderCoalBedStruct() { FileAndDir = g_strFileDirectoryName, arlHeader = arlItems, CoalBed = this.txtCoalbedName.Text, TabsShown = new bool[6] };
+                FileHeaderCoalBedStruct stFile = new FileHeaderCoalBedStruct() { FileAndDir = g_strFileDirectoryName, arlHeader = arlItems, CoalBed = this.txtCoalbedName.Text, TabsShown = new bool[g_blnTabIntroShown.Length] };
                 IFormatter iFile = new BinaryFormatter();
                 iFile.Serialize(sFile, stFile);
                 sFile.Close();

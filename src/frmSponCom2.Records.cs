@@ -48,7 +48,7 @@ namespace SponCom2
             }
             else
             {
-                for (int i = 0; i < 6; i += 1)
+                for (int i = 0; i < g_blnTabIntroShown.Length; i += 1)
                 {
                     g_blnTabIntroShown[i] = true;
                 }
