@@ -294,7 +294,7 @@ namespace SponCom2
             bool blnFloorPyrite1 = anlCode.GeologyPyriteDeposits1(sciInfo);
             bool blnFloorPyrite2 = anlCode.GeologyPyriteDeposits2(sciInfo, blnFloorStruct);
             bool blnPyriteFloor1 = anlCode.PyriteVeinsFloor1(sciInfo);
-            bool blnPyriteFloor2 = anlCode.PyriteVeinsFloor2(sciInfo, blnFloorStruct);;
+            bool blnPyriteFloor2 = anlCode.PyriteVeinsFloor2(sciInfo, blnFloorStruct);
             bool blnPyriteRoof = anlCode.PyriteVeinsRoof(sciInfo);
             bool blnPyriteRider = anlCode.PyriteRoofRiders(sciInfo);
             bool blnAmbTemp = anlCode.AmbientTemperature(sciInfo);

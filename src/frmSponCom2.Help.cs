@@ -229,10 +229,8 @@ namespace SponCom2
 				"quality coal occurs. This results in a large fuel source for oxidation and self-heating " +
 				"to occur. In highly susceptible seams, every effort should be made to minimize the " +
 				"amount of roof and floor coal left unmined.";
-			// The Replace collapses the double space after "coalbed." in this piece only, before
-			// it is joined to the rest.
 			g_strHelpArray[23] = "Joints are natural fractures occurring in the rock surrounding the " +
-				"coalbed.  These fractures can affect the spontaneous combustion risk by acting as ".Replace("coalbed.  ", "coalbed. ") +
+				"coalbed. These fractures can affect the spontaneous combustion risk by acting as " +
 				"pathways for air and water into the coal seam from the surface. The fractures also " +
 				"impact roof control and can act as conduits for air and water leakage between sealed " +
 				"and unsealed areas.";
