@@ -172,7 +172,7 @@ namespace SponCom2
         #endregion Designer generated code
 
         #endregion
-        #region Contructors
+        #region Constructors
 
         public About()
             : base()

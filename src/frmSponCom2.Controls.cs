@@ -521,18 +521,18 @@ namespace SponCom2
             decimal dcmlCarbon = this.numCoalPropUltCarbon.Value;
             decimal dcmlHydrogen = this.numCoalPropUltHydrogen.Value;
             decimal dcmlNitrogen = this.numCoalPropUltNitrogen.Value;
-            decimal dcmlsulfer = this.numCoalPropUltSulfur.Value;
+            decimal dcmlSulfur = this.numCoalPropUltSulfur.Value;
             decimal dcmlOxygen = this.numCoalPropUltOxygen.Value;
             decimal dcmlAsh = this.numCoalPropProxAsh.Value;
             if (this.chkMoistureInAnalysis.Checked)
             {
-                dcmlSubtotalU = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh + sciInfo.Moisture;
+                dcmlSubtotalU = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlSulfur + dcmlOxygen + dcmlAsh + sciInfo.Moisture;
                 this.lblMoistureU.Visible = true;
                 this.lblMoistureVal.Visible = true;
             }
             else
             {
-                dcmlSubtotalU = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh;
+                dcmlSubtotalU = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlSulfur + dcmlOxygen + dcmlAsh;
                 this.lblMoistureU.Visible = false;
                 this.lblMoistureVal.Visible = false;
             }
@@ -554,12 +554,12 @@ namespace SponCom2
             decimal dcmlCarbon = this.numCoalPropUltCarbon.Value;
             decimal dcmlHydrogen = this.numCoalPropUltHydrogen.Value;
             decimal dcmlNitrogen = this.numCoalPropUltNitrogen.Value;
-            decimal dcmlsulfer = this.numCoalPropUltSulfur.Value;
+            decimal dcmlSulfur = this.numCoalPropUltSulfur.Value;
             decimal dcmlOxygen = this.numCoalPropUltOxygen.Value;
             decimal dcmlAsh = this.numCoalPropProxAsh.Value;
             if (this.chkMoistureInAnalysis.Checked)
             {
-                dcmlSubtotalU2 = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh + sciInfo.Moisture;
+                dcmlSubtotalU2 = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlSulfur + dcmlOxygen + dcmlAsh + sciInfo.Moisture;
                 this.lblMoistureVal.Text = ccCode.ShowDecimalRound(sciInfo.Moisture, 2).ToString();
                 this.lblMoistureU.Visible = true;
                 this.lblMoistureVal.Visible = false;
@@ -567,7 +567,7 @@ namespace SponCom2
             }
             else
             {
-                dcmlSubtotalU2 = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlsulfer + dcmlOxygen + dcmlAsh;
+                dcmlSubtotalU2 = dcmlCarbon + dcmlHydrogen + dcmlNitrogen + dcmlSulfur + dcmlOxygen + dcmlAsh;
                 lblMoistureU.Visible = false;
                 this.lblMoistureVal.Visible = false;
             }
